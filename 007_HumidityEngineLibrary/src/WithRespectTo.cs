@@ -1,0 +1,12 @@
+namespace HumidityEngineLibrary
+{
+    /// <summary>
+    /// Selects the phase over which saturation vapor pressure is taken.
+    /// </summary>
+    public enum WithRespectTo
+    {
+        water,
+        ice,
+        WMO,
+    }
+}
