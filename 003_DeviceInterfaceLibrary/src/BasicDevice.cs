@@ -172,7 +172,7 @@ namespace DeviceInterfaceLibrary
 
                         if (token.AlsoCalculateRelativeHumidity)
                         {
-                            m_actualsList.Add(new DataItem(RH_LABEL + token.Name, DataItem.Type.Status));
+                            m_actualsList.Add(new DataItem(RH_LABEL + token.Name, DataItem.Type.Double));
                         }
                     }
                 }

@@ -31,7 +31,7 @@ namespace DeviceInterfaceLibrary
 
             public string                   Syntax                                          =   "";
 
-            public DataItem.Type            DataType                                        =   DataItem.Type.Status;
+            public DataItem.Type            DataType                                        =   DataItem.Type.Double;
 
             public string                   Unit                                            =   "";
 

@@ -100,7 +100,7 @@ namespace DeviceInterfaceLibrary
 
             m_channel   = -1;
 
-            m_type      = DataItem.Type.Status;
+            m_type      = DataItem.Type.Double;
 
             m_unit      = "";
         }
@@ -208,11 +208,11 @@ namespace DeviceInterfaceLibrary
         {
             get
             {
-                // Needs a generator and a number token, and the user must ask; with a low humidity
+                // Needs a generator and a temperature token, and the user must ask; with a low humidity
                 // generator it is never done.
                 return ((GENERATOR != null) 
                         && (GENERATOR.IsLowHumidityGenerator == false)
-                        && (m_type == DataItem.Type.Number)
+                        && (m_type == DataItem.Type.Temperature)
                         && UserRequestToCalculateRelativeHumidity);
             }
         }
@@ -337,7 +337,7 @@ namespace DeviceInterfaceLibrary
 
             length = Length(token, startIndex);
 
-            return token.Substring(startIndex, length);
+            return token.Substring(Math.Min(startIndex, token.Length), length);
         }
 
         private int Length(string token, int startIndex)
@@ -393,7 +393,7 @@ namespace DeviceInterfaceLibrary
             {
                 matches = true;
             }
-            else if (input.Length > m_identifier.Length)
+            else if (input.TrimStart(CONTROL_CHARACTERS).Length > m_identifier.Length)
             {
                 string actual = input.TrimStart(CONTROL_CHARACTERS);
 

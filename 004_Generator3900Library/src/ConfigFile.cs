@@ -54,7 +54,7 @@ namespace Generator3900Library
         public double MaxFlowRate_lm = 5.0;
         public double MinFlowRate_lm;
         public WetBulbTemperature.Coefficient PsychrometerCoefficient;
-        public SaturationVaporPressure.Equation SaturationVaporPressureEquation = SaturationVaporPressure.Equation.NIST_sp250;
+        public SaturationVaporPressure.Equation SaturationVaporPressureEquation = SaturationVaporPressure.Equation.WexlerGreenspan;
         /// <summary>
         /// NaN marks the coefficient as not set.
         /// </summary>

@@ -132,7 +132,7 @@ namespace Generator3900Library
             m_Ulock = new object();
             m_state = INVALID;
             m_lastState = m_requestedState = SHUTDOWN;
-            m_pressureUnit = HumidityEngineLibrary.Pressure.Unit.PoundsPerSquareInchAbsolute;
+            m_pressureUnit = HumidityEngineLibrary.Pressure.Unit.psia;
 
             // The lowest-priority background thread only computes uncertainties after each data
             // reply, so the serial polling never waits on it.
@@ -472,7 +472,7 @@ namespace Generator3900Library
                 // Save the frost point value if it isn't being set and talked to
                 if (!m_eventCommandQueue.Contains((string)m_commandTable[FROST_POINT]) && !m_eventCommandQueue.Contains((string)m_commandTable[DEW_POINT]))
                 {
-                    HumidityEngineLibrary.Temperature newtemp = new HumidityEngineLibrary.Temperature(Convert.ToDouble(items[0], NumberFormatInfo.InvariantInfo), Temperature.Unit.Celsius);
+                    HumidityEngineLibrary.Temperature newtemp = new HumidityEngineLibrary.Temperature(Convert.ToDouble(items[0], NumberFormatInfo.InvariantInfo), Temperature.Unit.C);
 
                     // A device value that differs from the stored setpoint for the active mode
                     // means the point changed. The point timer is restarted below.
@@ -483,7 +483,7 @@ namespace Generator3900Library
                         setValueFlag = true;
                     }
 
-                    HumidityEngineLibrary.Temperature newDewTemp = new HumidityEngineLibrary.Temperature(Convert.ToDouble(items[1], NumberFormatInfo.InvariantInfo), Temperature.Unit.Celsius);
+                    HumidityEngineLibrary.Temperature newDewTemp = new HumidityEngineLibrary.Temperature(Convert.ToDouble(items[1], NumberFormatInfo.InvariantInfo), Temperature.Unit.C);
 
                     if (
                         (m_mode == HumidityDewPointMode.DEW) &&
@@ -586,7 +586,7 @@ namespace Generator3900Library
 
                 if (!m_eventCommandQueue.Contains((string)m_commandTable[SATURATION_TEMPERATURE]))
                 {
-                    HumidityEngineLibrary.Temperature value = new HumidityEngineLibrary.Temperature(Convert.ToDouble(items[6], NumberFormatInfo.InvariantInfo), Temperature.Unit.Celsius);
+                    HumidityEngineLibrary.Temperature value = new HumidityEngineLibrary.Temperature(Convert.ToDouble(items[6], NumberFormatInfo.InvariantInfo), Temperature.Unit.C);
                     if (
                         (m_mode == HumidityDewPointMode.SATURATION) &&
                         ((DataItem)m_setpointTable[SATURATION_TEMPERATURE]).TemperatureValue().Celsius() != value.Celsius()
@@ -610,7 +610,7 @@ namespace Generator3900Library
 
                 if (!m_eventCommandQueue.Contains((string)m_commandTable[MASS_FLOW_RATE]))
                 {
-                    FlowRate value = new FlowRate(Convert.ToDouble(items[9], NumberFormatInfo.InvariantInfo), FlowRate.Unit.LitersPerMinute);
+                    FlowRate value = new FlowRate(Convert.ToDouble(items[9], NumberFormatInfo.InvariantInfo), FlowRate.Unit.l_m);
                     // A flow change restarts the point timer in any mode, unlike the humidity
                     // setpoints, which count only for the active mode.
                     if (((DataItem)m_setpointTable[MASS_FLOW_RATE]).FlowRateValue().LitersPerMinute != value.LitersPerMinute)
@@ -653,10 +653,10 @@ namespace Generator3900Library
                 items = receivedString.Split('M');
 
                 double value = Convert.ToDouble(items[2].Replace("P( 1 )", "").TrimStart(' '), NumberFormatInfo.InvariantInfo);
-                m_configuration.MaxDewPoint = new HumidityEngineLibrary.Temperature(value, Temperature.Unit.Celsius);
+                m_configuration.MaxDewPoint = new HumidityEngineLibrary.Temperature(value, Temperature.Unit.C);
 
                 value = Convert.ToDouble(items[3].Replace("P( 2 )", "").TrimStart(' '), NumberFormatInfo.InvariantInfo);
-                m_configuration.MaxSaturationPressure = new HumidityEngineLibrary.Pressure(value, HumidityEngineLibrary.Pressure.Unit.PoundsPerSquareInchAbsolute);
+                m_configuration.MaxSaturationPressure = new HumidityEngineLibrary.Pressure(value, HumidityEngineLibrary.Pressure.Unit.psia);
 
                 value = Convert.ToDouble(items[15].Replace("P( 14 )", "").TrimStart(' '), NumberFormatInfo.InvariantInfo);
                 // A zero or negative value from the device would leave no usable flow range, so 5
@@ -665,7 +665,7 @@ namespace Generator3900Library
                 {
                     value = 5.0; // Default max flow rate
                 }
-                m_configuration.MaxFlowRate = new FlowRate(value, FlowRate.Unit.LitersPerMinute);
+                m_configuration.MaxFlowRate = new FlowRate(value, FlowRate.Unit.l_m);
             }
             else if (command == (string)m_commandTable[USER_PARAMETERS])
             {
@@ -674,11 +674,11 @@ namespace Generator3900Library
                 items = receivedString.Split('U');
 
                 double value = Convert.ToDouble(items[1].Replace("P( 0 )", "").TrimStart(' '), NumberFormatInfo.InvariantInfo);
-                HumidityEngineLibrary.WithRespectTo respectTo = HumidityEngineLibrary.WithRespectTo.WATER;
+                HumidityEngineLibrary.WithRespectTo respectTo = HumidityEngineLibrary.WithRespectTo.water;
                 // P( 0 ) equal to 1 selects ice. Any other value selects water. The phase is set
                 // on the engine globally, not per instance.
                 if (value == 1.0)
-                    respectTo = HumidityEngineLibrary.WithRespectTo.ICE;
+                    respectTo = HumidityEngineLibrary.WithRespectTo.ice;
                 HumidityEngineLibrary.HumidityEngine.SetPhase(respectTo);
 
                 value = Convert.ToDouble(items[2].Replace("P( 1 )", "").TrimStart(' '), NumberFormatInfo.InvariantInfo);
@@ -686,15 +686,15 @@ namespace Generator3900Library
                 // commands. A value other than 0, 1 or 2 keeps the current unit.
                 if (value == 0.0)
                 {
-                    m_pressureUnit = Pressure.Unit.PoundsPerSquareInchAbsolute;
+                    m_pressureUnit = Pressure.Unit.psia;
                 }
                 else if (value == 1.0)
                 {
-                    m_pressureUnit = Pressure.Unit.Kilopascal;
+                    m_pressureUnit = Pressure.Unit.kPa;
                 }
                 else if (value == 2.0)
                 {
-                    m_pressureUnit = Pressure.Unit.Bar;
+                    m_pressureUnit = Pressure.Unit.bar;
                 }
 
                 value = Convert.ToDouble(items[6].Replace("P( 5 )", "").TrimStart(' '), NumberFormatInfo.InvariantInfo);
@@ -707,7 +707,7 @@ namespace Generator3900Library
 
                 value = Convert.ToDouble(items[8].Replace("P( 7 )", "").TrimStart(' '), NumberFormatInfo.InvariantInfo);
 
-                m_configuration.MaxTestPressure = new HumidityEngineLibrary.Pressure(value, HumidityEngineLibrary.Pressure.Unit.PoundsPerSquareInchAbsolute);
+                m_configuration.MaxTestPressure = new HumidityEngineLibrary.Pressure(value, HumidityEngineLibrary.Pressure.Unit.psia);
             }
         }
 
@@ -820,10 +820,10 @@ namespace Generator3900Library
                                 double value = double.NaN;
                                 switch (setpoint.DataType)
                                 {
-                                    case DataItem.Type.TEMPERATURE:
+                                    case DataItem.Type.Temperature:
                                         value = GetActualValue(setpoint.Name).TemperatureValue().Value(m_solution.GetTemperatureUnit());
                                         break;
-                                    case DataItem.Type.PRESSURE:
+                                    case DataItem.Type.Pressure:
                                         value = GetActualValue(setpoint.Name).PressureValue().Value(m_solution.GetPressureUnit());
                                         break;
                                     default:
@@ -906,11 +906,11 @@ namespace Generator3900Library
                                             // A and B one-sigma offsets. Half the difference is
                                             // its contribution. For example, values of 10.2 and
                                             // 10.0 give 0.1.
-                                            HumidityEngineLibrary.SaturationVaporPressure.ApplyUncertainty(i, HumidityEngineLibrary.SaturationVaporPressure.UncertaintyToApply.SVP_Plus1SigmaA);
+                                            HumidityEngineLibrary.SaturationVaporPressure.ApplyUncertainty(i, HumidityEngineLibrary.SaturationVaporPressure.UncertaintyToApply.SaturationVaporPressureLow);
                                             previousEngine = m_solution.CreateHumidityEngine(values[0], values[1], values[2], values[3]);
                                             previousEngineValue = m_solution.CalculateHumidityValue(humidityItem, previousEngine, ref changedItem);
 
-                                            HumidityEngineLibrary.SaturationVaporPressure.ApplyUncertainty(i, HumidityEngineLibrary.SaturationVaporPressure.UncertaintyToApply.SVP_Plus1SigmaB);
+                                            HumidityEngineLibrary.SaturationVaporPressure.ApplyUncertainty(i, HumidityEngineLibrary.SaturationVaporPressure.UncertaintyToApply.SaturationVaporPressureHigh);
                                             nextEngine = m_solution.CreateHumidityEngine(values[0], values[1], values[2], values[3]);
                                             nextEngineValue = m_solution.CalculateHumidityValue(humidityItem, nextEngine, ref changedItem);
 
@@ -928,11 +928,11 @@ namespace Generator3900Library
                                             double previousEngineValue;
                                             double nextEngineValue;
 
-                                            HumidityEngineLibrary.SaturationVaporPressure.ApplyUncertainty(i, HumidityEngineLibrary.SaturationVaporPressure.UncertaintyToApply.EF_Plus1SigmaA);
+                                            HumidityEngineLibrary.SaturationVaporPressure.ApplyUncertainty(i, HumidityEngineLibrary.SaturationVaporPressure.UncertaintyToApply.EnhancementFactorLow);
                                             previousEngine = m_solution.CreateHumidityEngine(values[0], values[1], values[2], values[3]);
                                             previousEngineValue = m_solution.CalculateHumidityValue(humidityItem, previousEngine, ref changedItem);
 
-                                            HumidityEngineLibrary.SaturationVaporPressure.ApplyUncertainty(i, HumidityEngineLibrary.SaturationVaporPressure.UncertaintyToApply.EF_Plus1SigmaB);
+                                            HumidityEngineLibrary.SaturationVaporPressure.ApplyUncertainty(i, HumidityEngineLibrary.SaturationVaporPressure.UncertaintyToApply.EnhancementFactorHigh);
                                             nextEngine = m_solution.CreateHumidityEngine(values[0], values[1], values[2], values[3]);
                                             nextEngineValue = m_solution.CalculateHumidityValue(humidityItem, nextEngine, ref changedItem);
 
@@ -946,7 +946,7 @@ namespace Generator3900Library
                                         // The offset must be cleared before the next formulation.
                                         // Otherwise the perturbation would carry into later
                                         // engines.
-                                        HumidityEngineLibrary.SaturationVaporPressure.ApplyUncertainty(i, HumidityEngineLibrary.SaturationVaporPressure.UncertaintyToApply.NONE);
+                                        HumidityEngineLibrary.SaturationVaporPressure.ApplyUncertainty(i, HumidityEngineLibrary.SaturationVaporPressure.UncertaintyToApply.None);
                                     }
 
                                     // Add uncertainty from saturator efficiency
@@ -1204,31 +1204,31 @@ namespace Generator3900Library
 
                     m_actualsList = new List<DataItem>() 
                     { 
-                        new DataItem(PERCENT_RH, DataItem.Type.DOUBLE),
-                        new DataItem(FROST_POINT, DataItem.Type.TEMPERATURE),
-                        new DataItem(DEW_POINT, DataItem.Type.TEMPERATURE),
-                        new DataItem(PPMv, DataItem.Type.DOUBLE),
-                        new DataItem(PPMw, DataItem.Type.DOUBLE),
-                        new DataItem(GRAINS_PER_POUND, DataItem.Type.DOUBLE),
-                        new DataItem(ENTHALPY, DataItem.Type.ENTHALPY),
-                        new DataItem(SVP_TT, DataItem.Type.PRESSURE),
-                        new DataItem(SVP_TD, DataItem.Type.PRESSURE),
-                        new DataItem(SVP_TS, DataItem.Type.PRESSURE),
-                        new DataItem(F_TT_PT, DataItem.Type.DOUBLE),
-                        new DataItem(F_TD_PT, DataItem.Type.DOUBLE),
-                        new DataItem(F_TS_PS, DataItem.Type.DOUBLE),
-                        new DataItem(SPECIFIC_HUMIDITY, DataItem.Type.DOUBLE),
-                        new DataItem(ABSOLUTE_HUMIDITY, DataItem.Type.DENSITY),
-                        new DataItem(DRY_AIR_DENSITY, DataItem.Type.DENSITY),
-                        new DataItem(MOIST_AIR_DENSITY, DataItem.Type.DENSITY),
-                        new DataItem(WET_BULB_TEMPERATURE, DataItem.Type.TEMPERATURE),
-                        new DataItem(MIXING_RATIO_BY_VOLUME, DataItem.Type.DOUBLE),
-                        new DataItem(MIXING_RATIO_BY_WEIGHT, DataItem.Type.DOUBLE),
-                        new DataItem(PERCENT_BY_VOLUME, DataItem.Type.DOUBLE),
-                        new DataItem(PERCENT_BY_WEIGHT, DataItem.Type.DOUBLE),
-                        new DataItem(VAPOR_MOLE_FRACTION, DataItem.Type.DOUBLE),
-                        new DataItem(DRY_AIR_MOLE_FRACTION, DataItem.Type.DOUBLE),
-                        new DataItem(SUPPLY_PRESSURE, DataItem.Type.PRESSURE)
+                        new DataItem(PERCENT_RH, DataItem.Type.Double),
+                        new DataItem(FROST_POINT, DataItem.Type.Temperature),
+                        new DataItem(DEW_POINT, DataItem.Type.Temperature),
+                        new DataItem(PPMv, DataItem.Type.Double),
+                        new DataItem(PPMw, DataItem.Type.Double),
+                        new DataItem(GRAINS_PER_POUND, DataItem.Type.Double),
+                        new DataItem(ENTHALPY, DataItem.Type.Enthalpy),
+                        new DataItem(SVP_TT, DataItem.Type.Pressure),
+                        new DataItem(SVP_TD, DataItem.Type.Pressure),
+                        new DataItem(SVP_TS, DataItem.Type.Pressure),
+                        new DataItem(F_TT_PT, DataItem.Type.Double),
+                        new DataItem(F_TD_PT, DataItem.Type.Double),
+                        new DataItem(F_TS_PS, DataItem.Type.Double),
+                        new DataItem(SPECIFIC_HUMIDITY, DataItem.Type.Double),
+                        new DataItem(ABSOLUTE_HUMIDITY, DataItem.Type.Density),
+                        new DataItem(DRY_AIR_DENSITY, DataItem.Type.Density),
+                        new DataItem(MOIST_AIR_DENSITY, DataItem.Type.Density),
+                        new DataItem(WET_BULB_TEMPERATURE, DataItem.Type.Temperature),
+                        new DataItem(MIXING_RATIO_BY_VOLUME, DataItem.Type.Double),
+                        new DataItem(MIXING_RATIO_BY_WEIGHT, DataItem.Type.Double),
+                        new DataItem(PERCENT_BY_VOLUME, DataItem.Type.Double),
+                        new DataItem(PERCENT_BY_WEIGHT, DataItem.Type.Double),
+                        new DataItem(VAPOR_MOLE_FRACTION, DataItem.Type.Double),
+                        new DataItem(DRY_AIR_MOLE_FRACTION, DataItem.Type.Double),
+                        new DataItem(SUPPLY_PRESSURE, DataItem.Type.Pressure)
                     };
 
                     m_actualsTable = new Hashtable();
@@ -1238,19 +1238,19 @@ namespace Generator3900Library
                     }
                     // These actuals start at nominal values and are kept out of the list, so they
                     // are never invalidated and the engine always has inputs.
-                    m_actualsTable.Add(SATURATION_PRESSURE, new DataItem(SATURATION_PRESSURE, DataItem.Type.PRESSURE, 14.7, Pressure.UnitToString(Pressure.Unit.PoundsPerSquareInchAbsolute)));
-                    m_actualsTable.Add(TEST_PRESSURE, new DataItem(TEST_PRESSURE, DataItem.Type.PRESSURE, 14.7, Pressure.UnitToString(Pressure.Unit.PoundsPerSquareInchAbsolute)));
-                    m_actualsTable.Add(SATURATION_TEMPERATURE, new DataItem(SATURATION_TEMPERATURE, DataItem.Type.TEMPERATURE, 21.11, Temperature.UnitToString(Temperature.Unit.Celsius)));
-                    m_actualsTable.Add(TEST_TEMPERATURE, new DataItem(TEST_TEMPERATURE, DataItem.Type.TEMPERATURE, 21.11, Temperature.UnitToString(Temperature.Unit.Celsius)));
-                    m_actualsTable.Add(MASS_FLOW_RATE, new DataItem(MASS_FLOW_RATE, DataItem.Type.MASSFLOWRATE, 0.0, FlowRate.UnitToString(FlowRate.Unit.LitersPerMinute)));
+                    m_actualsTable.Add(SATURATION_PRESSURE, new DataItem(SATURATION_PRESSURE, DataItem.Type.Pressure, 14.7, Pressure.UnitToString(Pressure.Unit.psia)));
+                    m_actualsTable.Add(TEST_PRESSURE, new DataItem(TEST_PRESSURE, DataItem.Type.Pressure, 14.7, Pressure.UnitToString(Pressure.Unit.psia)));
+                    m_actualsTable.Add(SATURATION_TEMPERATURE, new DataItem(SATURATION_TEMPERATURE, DataItem.Type.Temperature, 21.11, Temperature.UnitToString(Temperature.Unit.C)));
+                    m_actualsTable.Add(TEST_TEMPERATURE, new DataItem(TEST_TEMPERATURE, DataItem.Type.Temperature, 21.11, Temperature.UnitToString(Temperature.Unit.C)));
+                    m_actualsTable.Add(MASS_FLOW_RATE, new DataItem(MASS_FLOW_RATE, DataItem.Type.FlowRate, 0.0, FlowRate.UnitToString(FlowRate.Unit.l_m)));
 
                     m_setpointList = new List<DataItem>()
                     {
-                        new DataItem(SATURATION_PRESSURE, DataItem.Type.PRESSURE),		
-                        new DataItem(SATURATION_TEMPERATURE, DataItem.Type.TEMPERATURE),
-                        new DataItem(TEST_PRESSURE, DataItem.Type.PRESSURE),
-                        new DataItem(TEST_TEMPERATURE, DataItem.Type.TEMPERATURE),
-                        new DataItem(MASS_FLOW_RATE, DataItem.Type.MASSFLOWRATE)
+                        new DataItem(SATURATION_PRESSURE, DataItem.Type.Pressure),		
+                        new DataItem(SATURATION_TEMPERATURE, DataItem.Type.Temperature),
+                        new DataItem(TEST_PRESSURE, DataItem.Type.Pressure),
+                        new DataItem(TEST_TEMPERATURE, DataItem.Type.Temperature),
+                        new DataItem(MASS_FLOW_RATE, DataItem.Type.FlowRate)
                     };
 
                     m_setpointTable = new Hashtable();
@@ -1258,11 +1258,11 @@ namespace Generator3900Library
                     {
                         m_setpointTable.Add(item.Name, item);
                     }
-                    m_setpointTable.Add(PERCENT_RH, new DataItem(PERCENT_RH, DataItem.Type.DOUBLE));
-                    m_setpointTable.Add(FROST_POINT, new DataItem(FROST_POINT, DataItem.Type.TEMPERATURE));
-                    m_setpointTable.Add(DEW_POINT, new DataItem(DEW_POINT, DataItem.Type.TEMPERATURE));
-                    m_setpointTable.Add(PPMv, new DataItem(PPMv, DataItem.Type.DOUBLE));
-                    m_setpointTable.Add(PPMw, new DataItem(PPMw, DataItem.Type.DOUBLE));
+                    m_setpointTable.Add(PERCENT_RH, new DataItem(PERCENT_RH, DataItem.Type.Double));
+                    m_setpointTable.Add(FROST_POINT, new DataItem(FROST_POINT, DataItem.Type.Temperature));
+                    m_setpointTable.Add(DEW_POINT, new DataItem(DEW_POINT, DataItem.Type.Temperature));
+                    m_setpointTable.Add(PPMv, new DataItem(PPMv, DataItem.Type.Double));
+                    m_setpointTable.Add(PPMw, new DataItem(PPMw, DataItem.Type.Double));
 
                     m_errorCode = 0;
                     m_requestedState = m_lastState = SHUTDOWN;
@@ -1509,18 +1509,18 @@ namespace Generator3900Library
                                     DataItem setpoint = m_setpointTable[m_setpointCommandTable[m_command]] as GeneratorInterfaceLibrary.DataItem;
                                     switch (setpoint.DataType)
                                     {
-                                        case DataItem.Type.PRESSURE:
+                                        case DataItem.Type.Pressure:
                                             // The invariant culture keeps a decimal point, not a
                                             // comma, on the wire, whatever the machine's locale.
                                             m_command += setpoint.PressureValue().Value(m_pressureUnit).ToString(NumberFormatInfo.InvariantInfo);
                                             break;
-                                        case DataItem.Type.TEMPERATURE:
-                                            m_command += setpoint.TemperatureValue().Value(Temperature.Unit.Celsius).ToString(NumberFormatInfo.InvariantInfo);
+                                        case DataItem.Type.Temperature:
+                                            m_command += setpoint.TemperatureValue().Value(Temperature.Unit.C).ToString(NumberFormatInfo.InvariantInfo);
                                             break;
-                                        case DataItem.Type.MASSFLOWRATE:
-                                            m_command += setpoint.FlowRateValue().Value(FlowRate.Unit.LitersPerMinute).ToString(NumberFormatInfo.InvariantInfo);
+                                        case DataItem.Type.FlowRate:
+                                            m_command += setpoint.FlowRateValue().Value(FlowRate.Unit.l_m).ToString(NumberFormatInfo.InvariantInfo);
                                             break;
-                                        case DataItem.Type.DOUBLE:
+                                        case DataItem.Type.Double:
                                             m_command += setpoint.DoubleValue().ToString(NumberFormatInfo.InvariantInfo);
                                             break;
                                         default:
@@ -1796,7 +1796,7 @@ namespace Generator3900Library
 
                         if (setpoint.Name == CurrentKnown)
                         {
-                            s = new DataItem("", DataItem.Type.DOUBLE);
+                            s = new DataItem("", DataItem.Type.Double);
                             s.SetInvalid();
                         }
                         else
@@ -1866,7 +1866,7 @@ namespace Generator3900Library
 
                 switch (item.DataType)
                 {
-                    case DataItem.Type.PRESSURE:
+                    case DataItem.Type.Pressure:
                         // The value is rounded to six significant digits before storing, so the
                         // stored setpoint matches what is sent and then echoed back. For example,
                         // 12.3456789 is stored as 12.3457.
@@ -1881,31 +1881,31 @@ namespace Generator3900Library
                             ((DataItem)m_setpointTable[item.CorrespondingValue.Name]).SetValue(new HumidityEngineLibrary.Pressure(valueNum, m_pressureUnit));
                         }
                         break;
-                    case DataItem.Type.TEMPERATURE:
-                        valueStr = item.TemperatureValue().Value(Temperature.Unit.Celsius).ToString(NUMBER_FORMAT, NumberFormatInfo.InvariantInfo);
+                    case DataItem.Type.Temperature:
+                        valueStr = item.TemperatureValue().Value(Temperature.Unit.C).ToString(NUMBER_FORMAT, NumberFormatInfo.InvariantInfo);
                         valueNum = Convert.ToDouble(valueStr, NumberFormatInfo.InvariantInfo);
-                        ((DataItem)m_setpointTable[item.Name]).SetValue(new HumidityEngineLibrary.Temperature(valueNum, Temperature.Unit.Celsius));
+                        ((DataItem)m_setpointTable[item.Name]).SetValue(new HumidityEngineLibrary.Temperature(valueNum, Temperature.Unit.C));
 
                         if (item.CorrespondingValue != null)
                         {
-                            valueStr = item.CorrespondingValue.TemperatureValue().Value(Temperature.Unit.Celsius).ToString(NUMBER_FORMAT, NumberFormatInfo.InvariantInfo);
+                            valueStr = item.CorrespondingValue.TemperatureValue().Value(Temperature.Unit.C).ToString(NUMBER_FORMAT, NumberFormatInfo.InvariantInfo);
                             valueNum = Convert.ToDouble(valueStr, NumberFormatInfo.InvariantInfo);
-                            ((DataItem)m_setpointTable[item.CorrespondingValue.Name]).SetValue(new HumidityEngineLibrary.Temperature(valueNum, Temperature.Unit.Celsius));
+                            ((DataItem)m_setpointTable[item.CorrespondingValue.Name]).SetValue(new HumidityEngineLibrary.Temperature(valueNum, Temperature.Unit.C));
                         }
                         break;
-                    case DataItem.Type.MASSFLOWRATE:
-                        valueStr = item.FlowRateValue().Value(FlowRate.Unit.LitersPerMinute).ToString(NUMBER_FORMAT, NumberFormatInfo.InvariantInfo);
+                    case DataItem.Type.FlowRate:
+                        valueStr = item.FlowRateValue().Value(FlowRate.Unit.l_m).ToString(NUMBER_FORMAT, NumberFormatInfo.InvariantInfo);
                         valueNum = Convert.ToDouble(valueStr, NumberFormatInfo.InvariantInfo);
-                        ((DataItem)m_setpointTable[item.Name]).SetValue(new FlowRate(valueNum, FlowRate.Unit.LitersPerMinute));
+                        ((DataItem)m_setpointTable[item.Name]).SetValue(new FlowRate(valueNum, FlowRate.Unit.l_m));
 
                         if (item.CorrespondingValue != null)
                         {
-                            valueStr = item.CorrespondingValue.FlowRateValue().Value(FlowRate.Unit.LitersPerMinute).ToString(NUMBER_FORMAT, NumberFormatInfo.InvariantInfo);
+                            valueStr = item.CorrespondingValue.FlowRateValue().Value(FlowRate.Unit.l_m).ToString(NUMBER_FORMAT, NumberFormatInfo.InvariantInfo);
                             valueNum = Convert.ToDouble(valueStr, NumberFormatInfo.InvariantInfo);
-                            ((DataItem)m_setpointTable[item.CorrespondingValue.Name]).SetValue(new FlowRate(valueNum, FlowRate.Unit.LitersPerMinute));
+                            ((DataItem)m_setpointTable[item.CorrespondingValue.Name]).SetValue(new FlowRate(valueNum, FlowRate.Unit.l_m));
                         }
                         break;
-                    case DataItem.Type.DOUBLE:
+                    case DataItem.Type.Double:
                         valueStr = item.DoubleValue().ToString(NUMBER_FORMAT, NumberFormatInfo.InvariantInfo);
                         valueNum = Convert.ToDouble(valueStr, NumberFormatInfo.InvariantInfo);
                         ((DataItem)m_setpointTable[item.Name]).SetValue(valueNum);
@@ -2130,7 +2130,7 @@ namespace Generator3900Library
                 // The configured coverage factor expands the combined standard uncertainty.
                 double K = m_configuration.CoverageFactor;
 
-                DataItem uncertainty = new DataItem(item, DataItem.Type.DOUBLE);
+                DataItem uncertainty = new DataItem(item, DataItem.Type.Double);
                 DataItem actual = this.GetActualValue(item);
 
                 if (actual != null && actual.Valid)
@@ -2147,10 +2147,10 @@ namespace Generator3900Library
                             double value = double.NaN;
                             switch (setpoint.DataType)
                             {
-                                case DataItem.Type.TEMPERATURE:
+                                case DataItem.Type.Temperature:
                                     value = this.GetActualValue(setpoint.Name).TemperatureValue().Value(m_solution.GetTemperatureUnit());
                                     break;
-                                case DataItem.Type.PRESSURE:
+                                case DataItem.Type.Pressure:
                                     value = this.GetActualValue(setpoint.Name).PressureValue().Value(m_solution.GetPressureUnit());
                                     break;
                                 default:
@@ -2162,23 +2162,23 @@ namespace Generator3900Library
 
                     switch (actual.DataType)
                     {
-                        case DataItem.Type.TEMPERATURE:
+                        case DataItem.Type.Temperature:
                             {
-                                HumidityEngineLibrary.TemperatureSpan ts = new HumidityEngineLibrary.TemperatureSpan(u.GetCombinedExpandedUncertainty(K, valuesTable), HumidityEngineLibrary.Temperature.Unit.Celsius);
+                                HumidityEngineLibrary.TemperatureSpan ts = new HumidityEngineLibrary.TemperatureSpan(u.GetCombinedExpandedUncertainty(K, valuesTable), HumidityEngineLibrary.Temperature.Unit.C);
                                 uncertainty = new DataItem(item, ts);
                                 break;
                             }
 
-                        case DataItem.Type.PRESSURE:
+                        case DataItem.Type.Pressure:
                             {
                                 // Pressure uncertainty is reported in psia, the unit the solution
                                 // was set to use.
-                                HumidityEngineLibrary.PressureSpan ps = new HumidityEngineLibrary.PressureSpan(u.GetCombinedExpandedUncertainty(K, valuesTable), HumidityEngineLibrary.Pressure.Unit.PoundsPerSquareInchAbsolute);
+                                HumidityEngineLibrary.PressureSpan ps = new HumidityEngineLibrary.PressureSpan(u.GetCombinedExpandedUncertainty(K, valuesTable), HumidityEngineLibrary.Pressure.Unit.psia);
                                 uncertainty = new DataItem(item, ps);
                                 break;
                             }
 
-                        case DataItem.Type.DOUBLE:
+                        case DataItem.Type.Double:
                             {
                                 uncertainty = new DataItem(item, u.GetCombinedExpandedUncertainty(K, valuesTable));
                                 break;

@@ -211,13 +211,13 @@ namespace Generator3900Library
 
         public FlowRate MaxFlowRate
         {
-            get { return new FlowRate(m_configFile.MaxFlowRate_lm, FlowRate.Unit.LPM); }
+            get { return new FlowRate(m_configFile.MaxFlowRate_lm, FlowRate.Unit.l_m); }
             set { m_configFile.MaxFlowRate_lm = value.LitersPerMinute; Save(); }
         }
 
         public FlowRate MinFlowRate
         {
-            get { return new FlowRate(m_configFile.MinFlowRate_lm, FlowRate.Unit.LPM); }
+            get { return new FlowRate(m_configFile.MinFlowRate_lm, FlowRate.Unit.l_m); }
             set { m_configFile.MinFlowRate_lm = value.LitersPerMinute; Save(); }
         }
 

@@ -481,7 +481,7 @@ namespace GeneratorInterfaceLibrary
                 }
                 else
                 {
-                    return new HumidityEngineLibrary.Pressure(double.NaN, HumidityEngineLibrary.Pressure.Unit.kilopascal);
+                    return new HumidityEngineLibrary.Pressure(double.NaN, HumidityEngineLibrary.Pressure.Unit.kPa);
                 }
             }
         }
@@ -495,7 +495,7 @@ namespace GeneratorInterfaceLibrary
                 }
                 else
                 {
-                    return new HumidityEngineLibrary.Enthalpy(double.NaN, HumidityEngineLibrary.Enthalpy.Unit.kJ_kg);
+                    return new HumidityEngineLibrary.Enthalpy(double.NaN, HumidityEngineLibrary.Enthalpy.Unit.J_g);
                 }
             }
         }
@@ -509,7 +509,7 @@ namespace GeneratorInterfaceLibrary
                 }
                 else
                 {
-                    return new HumidityEngineLibrary.Density(double.NaN, HumidityEngineLibrary.Density.Unit.kg_m3);
+                    return new HumidityEngineLibrary.Density(double.NaN, HumidityEngineLibrary.Density.Unit.g_l);
                 }
             }
         }

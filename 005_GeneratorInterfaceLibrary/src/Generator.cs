@@ -140,7 +140,7 @@ namespace GeneratorInterfaceLibrary
         /// <summary>
         /// Read-only factor exposed by the configuration. Its use is left to each implementation.
         /// </summary>
-        double ScaleFactor { get; }
+        double CoverageFactor { get; }
 
         /// <summary>
         /// The collection of uncertainty ranges for the generator

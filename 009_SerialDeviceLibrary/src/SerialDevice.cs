@@ -12,7 +12,7 @@ namespace SerialDeviceLibrary
         {
             m_deviceName = "Serial Device"; // Reset default name
         }
-        public override DeviceTypes DeviceType { get { return DeviceTypes.Port; } }
+        public override DeviceTypes DeviceType { get { return DeviceTypes.Serial; } }
         public override int Interval
         {
             // Throws if called before CreateHandle, since m_port is still null.
