@@ -272,12 +272,10 @@ namespace ControLog
             {
                 generator = ControLogForm.ParameterTab(deviceTab.DeviceName);
 
-                // Lists only open generators, leaving out file-only tabs, recorded data point tabs
-                // and differential pressure gauges.
+                // Lists only open generators, leaving out file-only tabs and recorded data point tabs.
                 if ((generator != null) && (generator.IsOpen == true) && 
                     (deviceTab.IsFileOnlyTab == false) &&
-                    (deviceTab.IsRecordedDataPointsTab == false) &&
-                    (deviceTab.DeviceType != DeviceInterfaceLibrary.DeviceTypes.DifferentialPressureGauge))
+                    (deviceTab.IsRecordedDataPointsTab == false))
                 {
                     listBoxDevices.Items.Add(deviceTab.DeviceName);
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using GeneratorInterfaceLibrary;
-using RangeCheckAndAverageLib;
 
 namespace ControLog
 {
@@ -242,7 +241,7 @@ namespace ControLog
                 {
                     m_generatorDataTab = tab;
                 }
-                else if (!tab.IsFileOnlyTab && !tab.IsRecordedDataPointsTab && tab.DeviceType != DeviceInterfaceLibrary.DeviceTypes.FileOnlyFormat && !m_availableDevices.ContainsKey(tab.DeviceName))
+                else if (!tab.IsFileOnlyTab && !tab.IsRecordedDataPointsTab && !m_availableDevices.ContainsKey(tab.DeviceName))
                 {
                     //  A device may have several tabs with the same device name; list it only once.
                     listBoxAvailableStandards.Items.Add(tab.DeviceName);

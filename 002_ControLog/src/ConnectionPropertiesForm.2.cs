@@ -109,7 +109,7 @@ namespace ControLog
                 DeviceConfiguration device = new DeviceConfiguration(value);
                 switch (device.DeviceType)
                 {
-                    case DeviceTypes.SerialDevice:
+                    case DeviceTypes.Serial:
                         // The type box is checked first because its handler clears the name and
                         // commands. The values loaded after it would be wiped otherwise.
                         checkBoxSerialDevice.Checked = true;
@@ -148,7 +148,7 @@ namespace ControLog
                         AccessInterval = new Time(device.AccessIntervalMilliSeconds, Time.Unit.milliSecond);
                         break;
                     
-                    case DeviceTypes.AnalogDevice:
+                    case DeviceTypes.Analog:
                         checkBoxAnalogDevice.Checked = true;
                         textBoxDeviceName.Value = device.DeviceName;
                         this.Text = device.DeviceName + " Configuration";
@@ -165,7 +165,7 @@ namespace ControLog
                         AccessInterval = new Time(device.AccessIntervalMilliSeconds, Time.Unit.milliSecond);
                         break;
 
-                    case DeviceTypes.GPIB_Device:
+                    case DeviceTypes.GPIB:
                         checkBox488Device.Checked = true;
                         textBoxDeviceName.Value = device.DeviceName;
                         this.Text = device.DeviceName + " Configuration";
@@ -203,7 +203,7 @@ namespace ControLog
                         AccessInterval = new Time(device.AccessIntervalMilliSeconds, Time.Unit.milliSecond);
                         break;
 
-                    case DeviceTypes.ManualDevice:
+                    case DeviceTypes.Manual:
                         checkBoxManualDevice.Checked = true;
                         textBoxDeviceName.Value = device.DeviceName;
                         this.Text = device.DeviceName + " Configuration";
@@ -474,7 +474,7 @@ namespace ControLog
                         // Only analog devices have their setup command matched against the
                         // function table. For other types the selection stays empty and only the
                         // plain channel number counts.
-                        if (m_deviceType == DeviceTypes.AnalogDevice && command.EncodedSetupCommands[dataItemIndex].Contains(
+                        if (m_deviceType == DeviceTypes.Analog && command.EncodedSetupCommands[dataItemIndex].Contains(
                             (string)m_analogFunctionSetupTable[item]))
                         {
                             selection = item;
@@ -655,7 +655,7 @@ namespace ControLog
                 bool pageUpdated = false;
                 if (source == checkBoxSerialDevice)
                 {
-                    m_deviceType = DeviceTypes.SerialDevice;
+                    m_deviceType = DeviceTypes.Serial;
 
                     // The sender is forced back to checked, so clicking the already checked type
                     // still re-runs this branch. That clears the name and commands and restores
@@ -699,7 +699,7 @@ namespace ControLog
                 }
                 else if (source == checkBoxAnalogDevice)
                 {
-                    m_deviceType = DeviceTypes.AnalogDevice;
+                    m_deviceType = DeviceTypes.Analog;
 
                     checkBoxSerialDevice.Checked = false;
                     checkBoxAnalogDevice.Checked = true;
@@ -752,7 +752,7 @@ namespace ControLog
                 }
                 else if (source == checkBox488Device)
                 {
-                    m_deviceType = DeviceTypes.GPIB_Device;
+                    m_deviceType = DeviceTypes.GPIB;
 
                     checkBoxSerialDevice.Checked = false;
                     checkBoxAnalogDevice.Checked = false;
@@ -784,7 +784,7 @@ namespace ControLog
                 }
                 else if (source == checkBoxManualDevice)
                 {
-                    m_deviceType = DeviceTypes.ManualDevice;
+                    m_deviceType = DeviceTypes.Manual;
 
                     checkBoxSerialDevice.Checked = false;
                     checkBoxAnalogDevice.Checked = false;

@@ -388,7 +388,7 @@ namespace ControLog
                 // unit.
                 default:
                     unitComboBox.Visible = false;
-                    m_dataItemType = DataItem.Type.NA;
+                    m_dataItemType = DataItem.Type.Double;
                     m_dataItemUnit = "";
                     break;
             }
@@ -432,7 +432,7 @@ namespace ControLog
             {
                 case "Temperature":
                     m_dataItemType = DataItem.Type.Temperature;
-                    m_dataItemUnit = Temperature.UnitToString( Temperature.Unit.Celsius );
+                    m_dataItemUnit = Temperature.UnitToString( Temperature.Unit.C );
                     break;
                 case "Pressure":
                     m_dataItemType = DataItem.Type.Pressure;
@@ -440,18 +440,18 @@ namespace ControLog
                     break;
                 case "Enthalpy":
                     m_dataItemType = DataItem.Type.Enthalpy;
-                    m_dataItemUnit = Enthalpy.UnitToString( Enthalpy.Unit.kJ_per_kg );
+                    m_dataItemUnit = Enthalpy.UnitToString( Enthalpy.Unit.J_g );
                     break;
                 case "Density":
                     m_dataItemType = DataItem.Type.Density;
-                    m_dataItemUnit = Density.UnitToString( Density.Unit.kg_per_m3 );
+                    m_dataItemUnit = Density.UnitToString( Density.Unit.g_l );
                     break;
                 case "FlowRate":
                     m_dataItemType = DataItem.Type.FlowRate;
-                    m_dataItemUnit = FlowRate.UnitToString( FlowRate.Unit.Lpm );
+                    m_dataItemUnit = FlowRate.UnitToString( FlowRate.Unit.l_m );
                     break;
                 default:
-                    m_dataItemType = DataItem.Type.NA;
+                    m_dataItemType = DataItem.Type.Double;
                     m_dataItemUnit = "";
                     break;
             }

@@ -46,9 +46,9 @@ namespace ControLog
 					textBoxSerialDataItem.Value = m_commands[m_commandIndex].Tokens[m_dataItemIndex].Name;
 					textBoxDataItemSyntax.Value = m_commands[m_commandIndex].Tokens[m_dataItemIndex].Syntax;
 
-					if (m_commands[m_commandIndex].Tokens[m_dataItemIndex].DataType == GeneratorInterfaceLibrary.DataItem.Type.BINARY)
+					if (m_commands[m_commandIndex].Tokens[m_dataItemIndex].DataType == GeneratorInterfaceLibrary.DataItem.Type.Double)
 					{
-						// BINARY items always show "None", and the unit combo is left unchanged.
+						// Double (no unit) items always show "None", and the unit combo is left unchanged.
 						comboBoxSerialDataItemUnitType.SelectedIndex = comboBoxSerialDataItemUnitType.Items.IndexOf("None");
 					}
 					else
@@ -99,7 +99,7 @@ namespace ControLog
 
 				if (m_dataItemIndex < m_commands[m_commandIndex].Tokens.Count)
 				{
-					if (m_commands[m_commandIndex].Tokens[m_dataItemIndex].DataType == GeneratorInterfaceLibrary.DataItem.Type.BINARY)
+					if (m_commands[m_commandIndex].Tokens[m_dataItemIndex].DataType == GeneratorInterfaceLibrary.DataItem.Type.Double)
 					{
 						comboBoxAnalogDataItemUnitType.SelectedIndex = comboBoxAnalogDataItemUnitType.Items.IndexOf("None");
 					}
@@ -176,7 +176,7 @@ namespace ControLog
 				{
 					textBoxManualDataItem.Value = m_commands[m_commandIndex].Tokens[m_dataItemIndex].Name;
 
-					if (m_commands[m_commandIndex].Tokens[m_dataItemIndex].DataType == GeneratorInterfaceLibrary.DataItem.Type.BINARY)
+					if (m_commands[m_commandIndex].Tokens[m_dataItemIndex].DataType == GeneratorInterfaceLibrary.DataItem.Type.Double)
 					{
 						comboBoxManualDataItemUnitType.SelectedIndex = comboBoxManualDataItemUnitType.Items.IndexOf("None");
 					}
@@ -200,7 +200,7 @@ namespace ControLog
 
 			if (SelectedTab == tabPageConnectionType)
 			{
-				if (m_deviceType == DeviceInterfaceLibrary.DeviceTypes.UNKNOWN_DEVICE)
+				if (m_deviceType == DeviceInterfaceLibrary.DeviceTypes.Unknown)
 				{
 					m_valid = false;
 					MessageBox.Show("Please select the type of connection the device uses", "Invalid Entry", MessageBoxButtons.OK, MessageBoxIcon.Hand);

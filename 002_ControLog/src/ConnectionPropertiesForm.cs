@@ -68,14 +68,14 @@ namespace ControLog
 		private Time m_dataStorageIntervalDuringPurge;
 
 		// Device definition.
-		private DeviceTypes m_deviceType = DeviceTypes.MANUAL;
+		private DeviceTypes m_deviceType = DeviceTypes.Manual;
 		private string m_deviceName = "";
 		private string m_deviceId = "";
 
 		// Data item definition.
 		private string m_dataItemSyntax = "";
 		private string m_dataItemUnit = "";
-		private DataItem.Type m_dataItemType = DataItem.Type.NONE;
+		private DataItem.Type m_dataItemType = DataItem.Type.Double;
 
 		// Changing flag.
 		bool m_changing = false;
@@ -380,20 +380,16 @@ namespace ControLog
 			comboBoxSerialDataItemUnitType.Items.Clear();
 			comboBoxAnalogDataItemUnitType.Items.Clear();
 			comboBoxManualDataItemUnitType.Items.Clear();
-			// HUMIDITY and TIME are never offered as a data item unit type. Every list gets the
-			// same order, so indices line up across the serial, analog and manual pages.
+			// Every list gets the same order, so indices line up across the serial, analog and
+			// manual pages.
 			foreach (DataItem.Type type in Enum.GetValues(typeof(DataItem.Type)))
 			{
 				switch (type)
 				{
-					// Inside a switch, continue moves on to the next enum value. Break only leaves
-					// the switch.
-					case DataItem.Type.HUMIDITY: continue;
-					case DataItem.Type.TIME: continue;
-					case DataItem.Type.NONE:
+					case DataItem.Type.Double:
 						{
-							// NONE is shown as the literal "None". The selections below search for
-							// this exact text, so both must change together.
+							// Double (no unit) is shown as the literal "None". The selections below
+							// search for this exact text, so both must change together.
 							comboBoxSerialDataItemUnitType.Items.Add("None");
 							comboBoxAnalogDataItemUnitType.Items.Add("None");
 							comboBoxManualDataItemUnitType.Items.Add("None");

@@ -5,7 +5,6 @@ using ManualDeviceLibrary;
 using HumidityEngineLibrary;
 using Generator3900Library;
 using AnalogDeviceLibrary;
-using GeneratorInterface;
 using C1.Win.C1Chart;
 using C1.Win.C1Command;
 using ControLog.Properties;

@@ -15,7 +15,6 @@ using C1Command = C1.Win.C1Command;
 using C1Input = C1.Win.C1Input;
 using Microsoft.Win32;
 using AnalogNormal = AnalogDeviceLibrary;
-using GeneratorNormal = GeneratorInterface;
 using Generator = Generator3900Library;
 using GpibNormal = DeviceInterfaceLibrary;
 using GpibVisaFuture = GPIB_DeviceLibrary;

@@ -5,7 +5,6 @@ using C1.Win.C1Command;
 using C1.Win.C1Ribbon;
 
 using DeviceInterfaceLibrary;
-using GeneratorInterface;
 using GPIB_DeviceLibrary;
 
 namespace ControLog

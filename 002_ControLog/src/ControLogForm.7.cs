@@ -16,7 +16,6 @@ using AnalogDeviceLibrary;
 using SerialDeviceLibrary;
 using ManualDeviceLibrary;
 using GeneratorInterfaceLibrary;
-using GeneratorInterfaceLibrary.Utilities;
 
 using C1.Win.C1SuperTooltip;
 #endregion

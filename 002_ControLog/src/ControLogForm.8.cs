@@ -332,7 +332,7 @@ namespace ControLog
                         // because && stops at the first false test. New manual entries record a
                         // point, if set up to do so, and store a row at once.
                         if (deviceParameters.Device != null && 
-                            deviceParameters.Device.DeviceType == DeviceTypes.ManualEntryDevice && 
+                            deviceParameters.Device.DeviceType == DeviceTypes.Manual && 
                             ((ManualDeviceLibrary.ManualDevice)deviceParameters.Device).HasNewEntries)
                         {
                             if (m_recordedDataPoints.Properties.DataPointsDefined && 

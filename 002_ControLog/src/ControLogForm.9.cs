@@ -15,7 +15,6 @@ using System.Xml.Serialization;
 // Custom Libraries
 //-------------------------------------------------------------
 using DeviceInterfaceLibrary;
-using GeneratorInterface;
 
 using C1.Win.C1Chart;
 using C1.Win.C1Ribbon;

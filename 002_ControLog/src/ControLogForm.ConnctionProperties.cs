@@ -2,11 +2,7 @@ namespace ControLog
 {
     using System.Windows.Forms;
 
-    using GeneratorInterface;
-    using DeviceInterface;
     using GPIB_DeviceLibrary;
-
-    using ApplicationExceptions;
 
     public partial class ConnectionPropertiesForm : WizardForm
     {

@@ -846,12 +846,12 @@ namespace ControLog
                     // Determine which indices to include in the form
                     ConnectionPropertiesForm.Page page = ControLogForm.m_generator.CommunicationEstablished &&
                         ControLogForm.m_generator.IsTwoPressureGenerator && (ControLogForm.m_generator.SupportsPurgeMode ||
-                        ControLogForm.m_generator.SupportsPurgeBypassMode) ? ConnectionPropertiesForm.Page.ProfileStorage :
-                        ConnectionPropertiesForm.Page.ProfileStorageSinglePurge;
+                        ControLogForm.m_generator.SupportsPurgeBypassMode) ? ConnectionPropertiesForm.Page.StorageIntervalWithPurge :
+                        ConnectionPropertiesForm.Page.StorageInterval;
 
-                    // The ProfileStorage page is used only when communication is established, the
-                    // generator has two pressures, and it supports purge or purge bypass. Every
-                    // other case uses ProfileStorageSinglePurge.
+                    // The StorageIntervalWithPurge page is used only when communication is
+                    // established, the generator has two pressures, and it supports purge or purge
+                    // bypass. Every other case uses StorageInterval.
                     ConnectionPropertiesForm form = new ConnectionPropertiesForm(ControLogForm.m_generator.Name, page);
                     // The shortest interval offered is the generator access interval, so an access
                     // interval of 1000 ms gives a 1000 ms minimum.

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using C1.Win.C1Command;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
-using DeviceLibrary;
 using GeneratorInterfaceLibrary;
 using C1.Win.C1Ribbon;
 

@@ -833,7 +833,7 @@ namespace ControLog
                     double statResult = Statistics(statisticType, name, col, bottomRow, topRow);
                     // TD results are built as a TemperatureSpan in the chosen temperature unit
                     // rather than as a plain value with a unit string.
-                    if (dataType == DataItem.Type.TD)
+                    if (dataType == DataItem.Type.Temperature)
                     {
                         stat = new DataItem(name, new HumidityEngineLibrary.TemperatureSpan(statResult, HumidityEngineLibrary.Temperature.StringToUnit(unitChoice.GetUnit(dataType))));
                         // toggles temperature unit, but not temperature span, unit  (change comparible to System Settings radio button [Use Same Units As System Settings])
@@ -1318,7 +1318,7 @@ namespace ControLog
         /// <returns>Data type of the specified Item's values</returns>
         public virtual DataItem.Type DataType(string name)
         {
-            DataItem.Type ret = DataItem.Type.DateTime;   // Return our worst case
+            DataItem.Type ret = DataItem.Type.Double;   // Return our worst case
 
             Monitor.Enter(m_lock);
             try
@@ -1326,7 +1326,7 @@ namespace ControLog
                 Column col = GetColumn(name);
 
                 // The Date/Time column has no UserData, because FormatGrid sets it only for data
-                // columns. That column and unknown names both report DataItem.Type.DateTime.
+                // columns. That column and unknown names both report DataItem.Type.Double.
                 if (col != null && col.UserData != null)
                 {
                     ret = (DataItem.Type)col.UserData;
@@ -1740,7 +1740,7 @@ namespace ControLog
                     // Keep track of the units the file / cal record is in
                     switch (type)
                     {
-                        case DataItem.Type.TD:
+                        case DataItem.Type.Temperature:
                             m_tabularUnits.TemperatureUnit = HumidityEngineLibrary.Temperature.StringToUnit(unit);
                               break;
                         case DataItem.Type.Pressure:

@@ -111,7 +111,7 @@ namespace ControLog
         {
             get
             {
-                DeviceTypes deviceType = DeviceTypes.Generic_Device;
+                DeviceTypes deviceType = DeviceTypes.Unknown;
                 if (m_device != null)
                     deviceType = m_device.DeviceType;
                 return deviceType;

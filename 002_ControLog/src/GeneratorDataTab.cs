@@ -286,11 +286,7 @@ namespace ControLog
                             switch (setpointItem.UnitType)
                             {
                                 case DataItem.Type.Temperature:
-                                    col.UserData = DataItem.Type.AbsoluteTemperature;
-                                    break;
-
-                                case DataItem.Type.Dewpoint:
-                                    col.UserData = DataItem.Type.AbsoluteDewpoint;
+                                    col.UserData = DataItem.Type.TemperatureSpan;
                                     break;
 
                                 default:
@@ -337,11 +333,7 @@ namespace ControLog
                         switch (actualItem.UnitType)
                         {
                             case DataItem.Type.Temperature:
-                                col.UserData = DataItem.Type.AbsoluteTemperature;
-                                break;
-
-                            case DataItem.Type.Dewpoint:
-                                col.UserData = DataItem.Type.AbsoluteDewpoint;
+                                col.UserData = DataItem.Type.TemperatureSpan;
                                 break;
 
                             default:
@@ -361,7 +353,7 @@ namespace ControLog
 
                     // Set column headers to be right aligned, since this is what generator does
                     col.TextAlignFixed = TextAlignEnum.RightCenter;
-                    col.UserData = DataItem.Type.Number;
+                    col.UserData = DataItem.Type.Double;
                 }
                 // This is set only after every column exists, so a partly built header is never
                 // marked complete.

@@ -8,10 +8,7 @@ using C1.Win.C1Input;
 
 using GeneratorInterfaceLibrary;
 
-using ControLogTypes;
-using Utilities;
 
-using Controls;
 
 #endregion Using directives
 

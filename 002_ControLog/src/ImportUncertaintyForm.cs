@@ -717,7 +717,7 @@ namespace ControLog
                     if(satPressureUncertainties.Count > 1)
                     {
                         HumidityEngineLibrary.Pressure.Unit unitSolution = m_solution.GetPressureUnit();
-                        HumidityEngineLibrary.Pressure.Unit unitPressure = HumidityEngineLibrary.Pressure.Unit.PSI;
+                        HumidityEngineLibrary.Pressure.Unit unitPressure = HumidityEngineLibrary.Pressure.Unit.psia;
 
                         List<HumidityEngineLibrary.UncertaintyDataItem> list = satPressureUncertainties[1].GetList();
 
@@ -785,7 +785,7 @@ namespace ControLog
                     if(unitType == "Pressure")
                     {
                         HumidityEngineLibrary.Pressure.Unit unitSolution = m_solution.GetPressureUnit();
-                        HumidityEngineLibrary.Pressure.Unit unitPressure = HumidityEngineLibrary.Pressure.Unit.PSI;
+                        HumidityEngineLibrary.Pressure.Unit unitPressure = HumidityEngineLibrary.Pressure.Unit.psia;
 
                         List<Uncertainty> uncertainties = m_solution.GetUncertainties(uncertaintyType);
 

@@ -792,11 +792,11 @@ namespace ControLog
                         valueToReturn = ps.Value(ControLogForm.SystemUnits.PressureUnit);
                         break;
 
-                    // Value() of the wet-bulb wrapper yields a DryBulbTemperature, which is then
+                    // Value() of the wet-bulb wrapper yields a Temperature, which is then
                     // converted to the system temperature unit.
                     case "Wet Bulb Temperature":
                         WetBulbTemperature wetBulb = engine.GetWetBulbTemperature();
-                        DryBulbTemperature dry = wetBulb.Value();
+                        Temperature dry = wetBulb.Value();
                         valueToReturn = dry.Value(ControLogForm.SystemUnits.TemperatureUnit);
                         break;
 

@@ -345,7 +345,7 @@ namespace ControLog
       /// </summary>
       public override void DoWork()
       {
-         SystemUnits units = ControLogForm.SystemUnits;
+         Units units = ControLogForm.SystemUnits;
 
          int index = 0;
          foreach (GeneratorInterfaceLibrary.DataItem area in Device.Actuals)

@@ -1965,12 +1965,12 @@ namespace ControLog
                             }
                             else if (mode == "Shutdown" && 
                                 tempCol.UserData != null && (string)tempCol.UserData == DataItem.Type.Temperature.ToString() &&
-                                new Temperature((double)tempCol[row - 1],ControLogForm.SystemUnits.TemperatureUnit) < new Temperature(10,Temperature.Unit.degC))
+                                new Temperature((double)tempCol[row - 1],ControLogForm.SystemUnits.TemperatureUnit) < new Temperature(10,Temperature.Unit.C))
                             {
                                 // This applies only when the column's UserData marks it as a
                                 // Temperature. The previous row's value is read in the system
                                 // temperature unit and compared against 10 °C.
-                                e.ErrorText = "It is not recommended to shutdown the generator until the temperature is at or above " + ControLogForm.SystemUnits.GetValue(new Temperature(10, Temperature.Unit.degC)) + Temperature.UnitToString(ControLogForm.SystemUnits.TemperatureUnit);
+                                e.ErrorText = "It is not recommended to shutdown the generator until the temperature is at or above " + ControLogForm.SystemUnits.GetValue(new Temperature(10, Temperature.Unit.C)) + Temperature.UnitToString(ControLogForm.SystemUnits.TemperatureUnit);
                             }
                        }
                     }

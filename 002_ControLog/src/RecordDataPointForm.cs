@@ -203,7 +203,7 @@ namespace ControLog
                 if (!this.listBoxRecordItems.Items.Contains(fullname))
                 {
 
-                    if (tab.DeviceType == DeviceTypes.Generator3900)
+                    if (tab is GeneratorDataTab)
                     {
                         this.listBoxRecordItems.Items.Add(fullname);
 

@@ -14,10 +14,7 @@ using C1.Win.C1SuperTooltip;
 
 using GeneratorInterfaceLibrary;
 
-using Utilities;
 
-using Controls;
-using ControLogTypes;
 
 #endregion Using directives
 

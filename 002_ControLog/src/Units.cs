@@ -141,21 +141,21 @@ namespace ControLog
             {
                 switch (item.DataType)
                 {
-                    case DataItem.Type.normTemperature:
-                    case DataItem.Type.tempSpan:
+                    case DataItem.Type.Temperature:
+                    case DataItem.Type.TemperatureSpan:
                         value = GetValue(item.TemperatureValue());
                         break;
-                    case DataItem.Type.normPressure:
-                    case DataItem.Type.pressureSpan:
+                    case DataItem.Type.Pressure:
+                    case DataItem.Type.PressureSpan:
                         value = GetValue(item.PressureValue());
                         break;
-                    case DataItem.Type.enthalpy:
+                    case DataItem.Type.Enthalpy:
                         value = GetValue(item.EnthalpyValue());
                         break;
-                    case DataItem.Type.density:
+                    case DataItem.Type.Density:
                         value = GetValue(item.DensityValue());
                         break;
-                    case DataItem.Type.flowRate:
+                    case DataItem.Type.FlowRate:
                         value = GetValue(item.FlowRateValue());
                         break;
                     default: // numeric
@@ -241,21 +241,21 @@ namespace ControLog
             string unit = "";
             switch (type)
             {
-                case DataItem.Type.normTemperature:
-                case DataItem.Type.tempSpan:
+                case DataItem.Type.Temperature:
+                case DataItem.Type.TemperatureSpan:
                     unit = Temperature.UnitToString(this.TemperatureUnit);
                     break;
-                case DataItem.Type.normPressure:
-                case DataItem.Type.pressureSpan:
+                case DataItem.Type.Pressure:
+                case DataItem.Type.PressureSpan:
                     unit = Pressure.UnitToString(this.PressureUnit);
                     break;
-                case DataItem.Type.enthalpy:
+                case DataItem.Type.Enthalpy:
                     unit = Enthalpy.UnitToString(this.EnthalpyUnit);
                     break;
-                case DataItem.Type.density:
+                case DataItem.Type.Density:
                     unit = Density.UnitToString(this.DensityUnit);
                     break;
-                case DataItem.Type.flowRate:
+                case DataItem.Type.FlowRate:
                     unit = FlowRate.UnitToString(this.FlowRateUnit);
                     break;
             }
@@ -271,25 +271,25 @@ namespace ControLog
         {
             switch (item.DataType)
             {
-                case DataItem.Type.normTemperature:
+                case DataItem.Type.Temperature:
                     item.SetValue(new Temperature(value, this.TemperatureUnit));
                     break;
-                case DataItem.Type.tempSpan:
+                case DataItem.Type.TemperatureSpan:
                     item.SetValue(new TemperatureSpan(value, this.TemperatureUnit));
                     break;
-                case DataItem.Type.normPressure:
+                case DataItem.Type.Pressure:
                     item.SetValue(new Pressure(value, this.PressureUnit));
                     break;
-                case DataItem.Type.pressureSpan:
+                case DataItem.Type.PressureSpan:
                     item.SetValue(new PressureSpan(value, this.PressureUnit));
                     break;
-                case DataItem.Type.enthalpy:
+                case DataItem.Type.Enthalpy:
                     item.SetValue(new Enthalpy(value, this.EnthalpyUnit));
                     break;
-                case DataItem.Type.density:
+                case DataItem.Type.Density:
                     item.SetValue(new Density(value, this.DensityUnit));
                     break;
-                case DataItem.Type.flowRate:
+                case DataItem.Type.FlowRate:
                     item.SetValue(new FlowRate(value, this.FlowRateUnit));
                     break;
                 default:
@@ -305,7 +305,7 @@ namespace ControLog
         /// <returns>Measurement item type</returns>
         public DataItem.Type GetDataType(string unit)
         {
-            DataItem.Type type = DataItem.Type.numeric;
+            DataItem.Type type = DataItem.Type.Double;
             if (unit != "")
             {
                 // Temperature class
@@ -313,51 +313,51 @@ namespace ControLog
                 {
                     if (Temperature.UnitToString(tunit) == unit)
                     {
-                        type = DataItem.Type.normTemperature;
+                        type = DataItem.Type.Temperature;
                         break;
                     }
                 }
-                if (type == DataItem.Type.numeric)
+                if (type == DataItem.Type.Double)
                 {
                     // Pressure class
                     foreach (Pressure.Unit punit in Enum.GetValues(typeof(Pressure.Unit)))
                     {
                         if (Pressure.UnitToString(punit) == unit)
                         {
-                            type = DataItem.Type.normPressure;
+                            type = DataItem.Type.Pressure;
                             break;
                         }
                     }
-                    if (type == DataItem.Type.numeric)
+                    if (type == DataItem.Type.Double)
                     {
                         // Enthalpy class
                         foreach (Enthalpy.Unit eunit in Enum.GetValues(typeof(Enthalpy.Unit)))
                         {
                             if (Enthalpy.UnitToString(eunit) == unit)
                             {
-                                type = DataItem.Type.enthalpy;
+                                type = DataItem.Type.Enthalpy;
                                 break;
                             }
                         }
-                        if (type == DataItem.Type.numeric)
+                        if (type == DataItem.Type.Double)
                         {
                             // Density class
                             foreach (Density.Unit dunit in Enum.GetValues(typeof(Density.Unit)))
                             {
                                 if (Density.UnitToString(dunit) == unit)
                                 {
-                                    type = DataItem.Type.density;
+                                    type = DataItem.Type.Density;
                                     break;
                                 }
                             }
-                            if (type == DataItem.Type.numeric)
+                            if (type == DataItem.Type.Double)
                             {
                                 // FlowRate class
                                 foreach (FlowRate.Unit funit in Enum.GetValues(typeof(FlowRate.Unit)))
                                 {
                                     if (FlowRate.UnitToString(funit) == unit)
                                     {
-                                        type = DataItem.Type.flowRate;
+                                        type = DataItem.Type.FlowRate;
                                         break;
                                     }
                                 }
