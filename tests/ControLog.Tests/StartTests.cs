@@ -16,15 +16,14 @@ namespace ControLog.Tests
         public void MainFormHasItsMenusAndTabs()
         {
             string[] menus = m_main.Run(() => m_main.Field<C1MainMenu>("menuBar").Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
-            string[] pages = m_main.Run(() => m_main.Field<C1DockingTab>("dockingTabDataGraph").TabPages.Cast<C1DockingTabPage>().Select(p => p.Text).ToArray());
+            string[] pages = m_main.Run(() => m_main.Field<C1DockingTab>("dockingTabTray").TabPages.Cast<C1DockingTabPage>().Select(p => p.Text).ToArray());
 
             Assert.Equal("3900 ControLog", m_main.Run(() => m_main.Form.Text));
             foreach (string menu in new[] { "File", "Run", "Mode", "Profile", "Graph", "Data", "Units", "Connections", "Help" })
             {
                 Assert.Contains(menu, menus);
             }
-            Assert.Contains("Graph 1", pages);
-            Assert.Contains("Generator Data", pages);
+            Assert.Equal(new[] { "Status Log" }, pages);
         }
     }
 }
