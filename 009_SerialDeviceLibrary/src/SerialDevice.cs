@@ -8,6 +8,7 @@ namespace SerialDeviceLibrary
     {
         private SerialPort m_port;
         private string m_data = "";
+        private System.Threading.Timer m_receiveTimer;
         public SerialDevice()
         {
             m_deviceName = "Serial Device"; // Reset default name
@@ -36,6 +37,9 @@ namespace SerialDeviceLibrary
                 if (m_port != null)
                 {
                     m_port.Open();
+                    // Mono's SerialPort never raises DataReceived, so a timer looks for received
+                    // bytes in its place.
+                    m_receiveTimer = new System.Threading.Timer(state => { lock (m_lock) { if (m_port.IsOpen && m_port.BytesToRead > 0) { DataReceived(m_port, null); } } }, null, 50, 50);
                 }
             }
         }
@@ -46,6 +50,7 @@ namespace SerialDeviceLibrary
             {
                 if (m_port != null)
                 {
+                    if (m_receiveTimer != null) { m_receiveTimer.Dispose(); }
                     //No matter what happens the port will never be opened again, so clean up
                     if (m_port.IsOpen)
                     {
