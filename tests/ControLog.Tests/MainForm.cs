@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -33,6 +34,8 @@ namespace ControLog.Tests
         {
             Environment.SetEnvironmentVariable("HOME", Home);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Home, ".config"));
+            // A device file under the temporary folder is taken for BasicDevice's own working copy.
+            Environment.SetEnvironmentVariable("TMPDIR", Directory.CreateDirectory(Path.Combine(Home, "tmp")).FullName);
             Directory.CreateDirectory(Path.Combine(Home, ".config", "Contoso Instruments", "3900 ControLog"));
 
             ManualResetEvent ready = new ManualResetEvent(false);
@@ -41,6 +44,10 @@ namespace ControLog.Tests
                 Form = new ControLogForm();
                 IntPtr handle = Form.Handle;
                 BuildAsLoadDoes();
+                System.Windows.Forms.Timer dialogTimer = new System.Windows.Forms.Timer();
+                dialogTimer.Interval = 100;
+                dialogTimer.Tick += AnswerDialogs;
+                dialogTimer.Start();
                 ready.Set();
                 Application.Run();
             });
@@ -64,6 +71,48 @@ namespace ControLog.Tests
         public T Field<T>(string name)
         {
             return (T)typeof(ControLogForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).GetValue(Form);
+        }
+
+        private readonly List<Action<Form>> m_answers = new List<Action<Form>>();
+        private readonly List<Form> m_answered = new List<Form>();
+
+        /// <summary>Title and text of every modal dialog the program showed, in order.</summary>
+        public readonly List<string> Dialogs = new List<string>();
+
+        /// <summary>
+        /// The next modal dialog is handed to answer (on the UI thread), as a user would answer it:
+        /// for example set its DialogResult, or fill and click its controls.
+        /// </summary>
+        public void Answer(Action<Form> answer)
+        {
+            lock (m_answers) { m_answers.Add(answer); }
+        }
+
+        /// <summary>The next message box is answered with result.</summary>
+        public void Answer(DialogResult result)
+        {
+            Answer(dialog => dialog.DialogResult = result);
+        }
+
+        private void AnswerDialogs(object sender, EventArgs e)
+        {
+            foreach (Form dialog in new List<Form>(Application.OpenForms.Cast<Form>()))
+            {
+                if (!dialog.Modal || !dialog.Visible || m_answered.Contains(dialog)) { continue; }
+                Action<Form> answer;
+                lock (m_answers)
+                {
+                    if (m_answers.Count == 0) { return; }
+                    answer = m_answers[0];
+                    m_answers.RemoveAt(0);
+                }
+                FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                lock (Dialogs) { Dialogs.Add(dialog.Text + ": " + (text != null ? text.GetValue(dialog) : "")); }
+                m_answered.Add(dialog);
+                // Answered after this tick returns, so that a dialog the answer opens in turn is
+                // answered by a later tick; once the answer is done, the dialog may take another.
+                dialog.BeginInvoke(new Action(() => { answer(dialog); m_answered.Remove(dialog); }));
+            }
         }
 
         public void Set(string name, object value)

@@ -25,5 +25,32 @@ namespace ControLog.Tests
             }
             Assert.Equal(new[] { "Status Log" }, pages);
         }
+    
+
+        [Fact]
+        public void WrongProductKeyIsRefusedAndCancelEndsTheDialog()
+        {
+            string file = System.IO.Path.Combine(MainForm.Home, "licence", "ControLogLicense.xml");
+            m_main.Answer(dialog =>
+            {
+                TextBox[] boxes = dialog.Controls.OfType<TextBox>().ToArray();
+                boxes[0].Text = "0123-4567-89AB-CDEF";
+                boxes[1].Text = "A User";
+                dialog.Controls.OfType<Button>().First(b => b.Text == "Register").PerformClick();
+            });
+            m_main.Answer(DialogResult.OK);
+            m_main.Answer(dialog => dialog.Controls.OfType<Button>().First(b => b.Text == "Cancel").PerformClick());
+
+            DialogResult result = m_main.Run(() =>
+            {
+                LicenseForm licence = new LicenseForm(file);
+                Assert.False(licence.IsValid());
+                return licence.ShowDialog();
+            });
+
+            Assert.Equal(DialogResult.Cancel, result);
+            Assert.Contains(m_main.Dialogs, shown => shown.StartsWith("Invalid Product Key"));
+            Assert.False(System.IO.File.Exists(file));
+        }
     }
 }
