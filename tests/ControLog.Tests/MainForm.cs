@@ -32,10 +32,7 @@ namespace ControLog.Tests
 
         public MainForm()
         {
-            Environment.SetEnvironmentVariable("HOME", Home);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Home, ".config"));
-            // A device file under the temporary folder is taken for BasicDevice's own working copy.
-            Environment.SetEnvironmentVariable("TMPDIR", Directory.CreateDirectory(Path.Combine(Home, "tmp")).FullName);
             Directory.CreateDirectory(Path.Combine(Home, ".config", "Contoso Instruments", "3900 ControLog"));
 
             ManualResetEvent ready = new ManualResetEvent(false);
