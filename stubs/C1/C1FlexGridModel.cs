@@ -364,7 +364,10 @@ namespace C1.Win.C1FlexGrid
                 return;
             }
             int moved = Math.Max(0, array.Length - index - count);
-            Array.Copy(array, index + count, array, index, moved);
+            if (moved > 0)
+            {
+                Array.Copy(array, index + count, array, index, moved);
+            }
             Array.Clear(array, index + moved, array.Length - index - moved);
         }
     }
