@@ -189,6 +189,8 @@ class Generator3900:
         if equals and (name in self.COMMANDS or name == "ER"):
             try:
                 value = float(text) if name != "ER" else int(text, 0)
+                if not math.isfinite(value):
+                    raise ValueError(text)
             except ValueError:
                 return "Invalid value: " + line.strip()
             if name == "ER":
