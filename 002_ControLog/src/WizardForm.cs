@@ -166,11 +166,12 @@ namespace ControLog
         }
 
         /// <summary>
-        /// Called by Finish after DialogResult is set to OK. Setting DialogResult back to None
-        /// keeps the dialog open.
+        /// Called by Finish; it sets DialogResult to OK. An override that keeps the dialog open
+        /// leaves it None (Mono closes a modal form as soon as DialogResult is set).
         /// </summary>
         public virtual void OkButtonPressed()
         {
+            DialogResult = DialogResult.OK;
         }
 
         /// <summary>
@@ -263,7 +264,6 @@ namespace ControLog
 
         private void FinishButton_Click(object sender, EventArgs e)
         {
-            DialogResult = DialogResult.OK;
             OkButtonPressed();
         }
 
