@@ -405,9 +405,11 @@ namespace ControLog.Tests
 
                 m_main.Run(() => Menu("profileHoldPointCommand"));
                 Tick(() => Label("superLabelSystemTiming").Contains("(On Hold)"), "the hold shown on the timing tab");
-                string remaining = m_main.Run(() => Profile.PhaseRemainingTime);
-                Thread.Sleep(1100);
-                Assert.Equal(remaining, m_main.Run(() => Profile.PhaseRemainingTime));
+                // Remaining is the phase time plus the hold less the elapsed time, read from two running
+                // stopwatches, so it may slip a second at a boundary; counting down it would lose three.
+                int remaining = Seconds(m_main.Run(() => Profile.PhaseRemainingTime));
+                Thread.Sleep(3000);
+                Assert.InRange(Seconds(m_main.Run(() => Profile.PhaseRemainingTime)), remaining - 1, remaining);
                 m_main.Run(() => Menu("profileHoldPointCommand"));
                 Assert.False(m_main.Run(() => Profile.IsOnHold));
 
@@ -492,6 +494,12 @@ namespace ControLog.Tests
                 Settings.ProfileDelay_ms = 30000;
                 Disconnect(standIn);
             }
+        }
+
+        private static int Seconds(string time)
+        {
+            int[] parts = time.Split(':').Select(int.Parse).ToArray();
+            return ((parts[0] * 24 + parts[1]) * 60 + parts[2]) * 60 + parts[3];
         }
     }
 }
