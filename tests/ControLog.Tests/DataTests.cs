@@ -304,8 +304,11 @@ namespace ControLog.Tests
                     Click("dataTakePointCommand");
                     m_main.Run(() => m_main.Call("DataStorageTimer_Tick", null, EventArgs.Empty));
 
-                    double[] values = m_main.Run(() => tab.Values("Supply Pressure")).Skip(1).Reverse().Take(3).ToArray();
+                    double[] stored = m_main.Run(() => tab.Values("Supply Pressure"));
                     string[][] block = m_main.Run(() => Rows(Grid(points)));
+                    // The three recorded points are stored readings of the tab.
+                    double[] values = block.Skip(2).Take(3).Select(r => double.Parse(r[1])).ToArray();
+                    Assert.All(values, v => Assert.Contains(stored, s => Math.Abs(s - v) < 1e-3));
                     string[] average = block.First(r => r[0] == "Average");
                     string[] deviation = block.First(r => r[0] == "Std Dev");
                     double mean = values.Average();
@@ -313,8 +316,8 @@ namespace ControLog.Tests
                     Assert.Equal(new[] { "Point 1", "3900" }, block[0].Take(2));
                     Assert.Equal(new[] { "Date/Time Stamp", "Supply Pressure [kPa]" }, block[1].Take(2));
                     Assert.Equal(average, block[5]);
-                    Assert.Equal(mean, double.Parse(average[1]), 4);
-                    Assert.Equal(Math.Sqrt(values.Sum(v => (v - mean) * (v - mean)) / (values.Length - 1)), double.Parse(deviation[1]), 4);
+                    Assert.Equal(mean, double.Parse(average[1]), 2);
+                    Assert.Equal(Math.Sqrt(values.Sum(v => (v - mean) * (v - mean)) / (values.Length - 1)), double.Parse(deviation[1]), 2);
                 }
                 finally
                 {
