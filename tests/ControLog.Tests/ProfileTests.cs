@@ -496,6 +496,70 @@ namespace ControLog.Tests
             }
         }
 
+        [Fact]
+        public void AssuranceEditorKeepsConditionsWithThePoint()
+        {
+            StandIn standIn = Connect();
+            try
+            {
+                object[] reopened = null;
+                string generator = m_main.Run(() => Generator.Name);
+                m_main.Answer(dialog =>
+                {
+                    Get<ListBox>(dialog, "listBoxDevices").SelectedItem = generator;
+                    Get<ListBox>(dialog, "listBoxDeviceItems").SelectedItem = "Frost Point";
+                    Get<C1NumericEdit>(dialog, "toleranceNumericEdit").Value = 0.5;
+                    Get<C1NumericEdit>(dialog, "standardDeviationNumericEdit").Value = 0.1;
+                    Get<ComboBox>(dialog, "sampleSizeUnitComboBox").SelectedItem = "minutes";
+                    Get<C1NumericEdit>(dialog, "sampleSizeNumericEdit").Value = 2.0;
+                    Get<C1Button>(dialog, "buttonAdd").PerformClick();
+                    Get<C1Button>(dialog, "buttonOk").PerformClick();
+                });
+                object[] kept = m_main.Run(() =>
+                {
+                    Menu("profileNewCommand");
+                    Type(1, "Generator Mode", "Generate");
+                    Type(1, "Assurance", "Yes");
+                    // The button acts only while the user sees it: the grid is shown in a window
+                    // of its own, as the hidden test form cannot be shown past its licence check.
+                    Control parent = Grid.Parent;
+                    int index = parent.Controls.GetChildIndex(Grid);
+                    using (Form window = new Form())
+                    {
+                        window.Controls.Add(Grid);
+                        window.Show();
+                        try
+                        {
+                            Get<C1Button>(Profile, "m_assuranceButton").PerformClick();
+                            // Opened again, the editor lists the point's condition.
+                            m_main.Answer(dialog =>
+                            {
+                                C1FlexGrid conditions = Get<C1FlexGrid>(dialog, "grid");
+                                reopened = Enumerable.Range(1, 8).Select(c => conditions[1, c]).ToArray();
+                                Get<C1Button>(dialog, "buttonCancel").PerformClick();
+                            });
+                            Get<C1Button>(Profile, "m_assuranceButton").PerformClick();
+                        }
+                        finally
+                        {
+                            parent.Controls.Add(Grid);
+                            parent.Controls.SetChildIndex(Grid, index);
+                        }
+                    }
+                    int col = Grid.Cols["Condition Count"].Index;
+                    return Enumerable.Range(col, 9).Select(c => Grid[1, c]).ToArray();
+                });
+
+                Assert.Equal(new object[] { 1, generator, "Frost Point", 0.5, "°C", 0.1, "°C", 2.0, "minutes" }, kept);
+                Assert.Equal(new object[] { generator, "Frost Point", "±0.5", "°C", "0.1", "°C", "2", "minutes" }, reopened);
+            }
+            finally
+            {
+                CloseProfile();
+                Disconnect(standIn);
+            }
+        }
+
         private static int Seconds(string time)
         {
             int[] parts = time.Split(':').Select(int.Parse).ToArray();
