@@ -854,8 +854,9 @@ namespace C1.Win.C1Input
             {
                 return;
             }
+            // The owner stays set: under Mono, clearing it moves the window under a hidden parent
+            // window, and the drop-down never shows again.
             Hide();
-            Owner = null;
             m_closedTick = Environment.TickCount;
             C1DropDownControl owner = OwnerControl;
             if (owner != null)

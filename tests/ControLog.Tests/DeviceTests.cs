@@ -192,14 +192,18 @@ namespace ControLog.Tests
         }
 
         /// <summary>A value typed on a manual device's parameter tab: click, type, accept, leave.</summary>
-        private static void Enter(ParameterItem item, string text)
+        private void Enter(ParameterItem item, string text)
         {
             C1NumericEdit actual = (C1NumericEdit)typeof(ParameterItem).GetField("m_actual", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(item);
-            Raise(actual, "OnClick");
             ParameterEntryDropDownForm dropDown = (ParameterEntryDropDownForm)actual.DropDownForm;
-            ((C1NumericEdit)typeof(ParameterEntryDropDownForm).GetField("EntryNumericEdit", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dropDown)).Text = text;
-            ((IButtonControl)typeof(ParameterEntryDropDownForm).GetField("AcceptEntryButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dropDown)).PerformClick();
-            Raise(actual, "OnValidated");
+            m_main.Run(() => Raise(actual, "OnClick"));
+            Assert.True(m_main.OnScreen(dropDown), "the entry opens");
+            m_main.Run(() =>
+            {
+                ((C1NumericEdit)typeof(ParameterEntryDropDownForm).GetField("EntryNumericEdit", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dropDown)).Text = text;
+                ((IButtonControl)typeof(ParameterEntryDropDownForm).GetField("AcceptEntryButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dropDown)).PerformClick();
+                Raise(actual, "OnValidated");
+            });
         }
 
         /// <summary>Wizard pages: each action fills the page shown, then Next is pressed.</summary>
@@ -436,15 +440,22 @@ namespace ControLog.Tests
             C1.Win.C1FlexGrid.C1FlexGrid grid = Grid(tab.DataTab);
             int rows = m_main.Run(() => grid.Rows.Count);
 
-            m_main.Run(() => Enter(Items(tab)[0], "-12.5"));
-            m_main.Run(() => { m_main.Call("ApplicationUpdateTimer_Tick", null, EventArgs.Empty); m_main.Call("DataStorageTimer_Tick", null, EventArgs.Empty); });
-            Assert.Equal(rows, m_main.Run(() => grid.Rows.Count));
-            m_main.Run(() => Enter(Items(tab)[1], "101.3"));
-            m_main.Run(() => { m_main.Call("ApplicationUpdateTimer_Tick", null, EventArgs.Empty); m_main.Call("DataStorageTimer_Tick", null, EventArgs.Empty); });
+            // Three rows in a row: each opens the same fields again.
+            for (int row = 1; row <= 3; row++)
+            {
+                Enter(Items(tab)[0], "-12." + row);
+                m_main.Run(() => { m_main.Call("ApplicationUpdateTimer_Tick", null, EventArgs.Empty); m_main.Call("DataStorageTimer_Tick", null, EventArgs.Empty); });
+                Assert.Equal(rows + row - 1, m_main.Run(() => grid.Rows.Count));
+                Enter(Items(tab)[1], "101." + row);
+                m_main.Run(() => { m_main.Call("ApplicationUpdateTimer_Tick", null, EventArgs.Empty); m_main.Call("DataStorageTimer_Tick", null, EventArgs.Empty); });
 
-            Assert.Equal(rows + 1, m_main.Run(() => grid.Rows.Count));
-            Assert.Equal(-12.5, m_main.Run(() => Convert.ToDouble(grid[grid.Rows.Count - 1, 1])));
-            Assert.Equal(101.3, m_main.Run(() => Convert.ToDouble(grid[grid.Rows.Count - 1, 2])));
+                Assert.Equal(rows + row, m_main.Run(() => grid.Rows.Count));
+                Assert.Equal(-12.0 - row / 10.0, m_main.Run(() => Convert.ToDouble(grid[grid.Rows.Count - 1, 1])), 6);
+                Assert.Equal(101.0 + row / 10.0, m_main.Run(() => Convert.ToDouble(grid[grid.Rows.Count - 1, 2])), 6);
+                string[] backup = File.ReadAllLines(tab.DataTab.BackupFileName);
+                Assert.Equal(rows + row, backup.Length);
+                Assert.StartsWith(m_main.Run(() => grid[grid.Rows.Count - 1, 0] + "\t-12." + row + "\t101." + row), backup[backup.Length - 1]);
+            }
             Assert.False(m_main.Run(() => ((ManualDeviceLibrary.ManualDevice)tab.Device).HasNewEntries));
             m_main.Run(() => m_main.Field<System.Windows.Forms.Timer>("dataStorageTimer").Enabled = false);
             Disconnect(tab);

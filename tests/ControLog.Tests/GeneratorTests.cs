@@ -198,12 +198,15 @@ namespace ControLog.Tests
         /// </summary>
         private ParameterEntryDropDownForm EnterSetpoint(string field, string text, bool pressEnter)
         {
-            return m_main.Run(() =>
+            ParameterEntryDropDownForm entry = m_main.Run(() =>
             {
                 C1NumericEdit edit = m_main.Field<C1NumericEdit>(field);
                 typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(edit, new object[] { EventArgs.Empty });
-                ParameterEntryDropDownForm entry = (ParameterEntryDropDownForm)edit.DropDownForm;
-                Assert.True(entry.Visible, "the entry drop-down opens");
+                return (ParameterEntryDropDownForm)edit.DropDownForm;
+            });
+            Assert.True(m_main.OnScreen(entry), "the entry drop-down opens");
+            m_main.Run(() =>
+            {
                 C1NumericEdit box = Get<C1NumericEdit>(entry, "EntryNumericEdit");
                 box.Text = text;
                 if (pressEnter)
@@ -214,8 +217,8 @@ namespace ControLog.Tests
                 {
                     Get<Button>(entry, "AcceptEntryButton").PerformClick();
                 }
-                return entry;
             });
+            return entry;
         }
 
         [Fact]
@@ -248,6 +251,10 @@ namespace ControLog.Tests
                     Get<Button>(refused, "CancelEntryButton").PerformClick();
                 });
                 Assert.Equal(5.0, Generator.GetSetpointValue("Mass Flow Rate").FlowRateValue().Value(FlowRate.Unit.l_m), 6);
+
+                // The same field opens a third time, after the Cancel, and takes its value.
+                EnterSetpoint("setpointGeneratorParameter5", "4", false);
+                Assert.Equal(4.0, Generator.GetSetpointValue("Mass Flow Rate").FlowRateValue().Value(FlowRate.Unit.l_m), 6);
             }
             finally
             {

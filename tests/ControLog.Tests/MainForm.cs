@@ -112,6 +112,27 @@ namespace ControLog.Tests
             }
         }
 
+        /// <summary>
+        /// Whether the X server shows the window (xwininfo's map state), as a user sees it; Visible is
+        /// only the form's own flag. Asked from the test's thread, so that the UI thread sends its requests.
+        /// </summary>
+        public bool OnScreen(Control window)
+        {
+            IntPtr handle = Run(() => window.Handle);
+            for (int i = 0; i < 20; i++)
+            {
+                ProcessStartInfo start = new ProcessStartInfo("xwininfo", "-id " + handle);
+                start.UseShellExecute = false;
+                start.RedirectStandardOutput = true;
+                using (Process xwininfo = Process.Start(start))
+                {
+                    if (xwininfo.StandardOutput.ReadToEnd().Contains("Map State: IsViewable")) { return true; }
+                }
+                Thread.Sleep(100);
+            }
+            return false;
+        }
+
         public void Set(string name, object value)
         {
             typeof(ControLogForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).SetValue(Form, value);

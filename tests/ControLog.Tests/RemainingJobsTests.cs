@@ -33,28 +33,37 @@ namespace ControLog.Tests
                 Connect(standIn);
                 try
                 {
-                    double saturationPressure = m_main.Run(() =>
+                    C1NumericEdit field = m_main.Run(() => SetpointField("Saturation Pressure"));
+                    ParameterEntryDropDownForm entry = (ParameterEntryDropDownForm)field.DropDownForm;
+                    C1NumericEdit entryEdit = Get<C1NumericEdit>(entry, "EntryNumericEdit");
+                    double saturationPressure = 0;
+                    // The calculator opens again on the same field.
+                    for (int opening = 0; opening < 2; opening++)
                     {
-                        C1NumericEdit field = SetpointField("Saturation Pressure");
-                        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(field, new object[] { EventArgs.Empty });
-                        ParameterEntryDropDownForm entry = (ParameterEntryDropDownForm)field.DropDownForm;
-                        C1NumericEdit entryEdit = Get<C1NumericEdit>(entry, "EntryNumericEdit");
-                        MiniHumiCalcForm calculator = (MiniHumiCalcForm)entryEdit.DropDownForm;
-                        entryEdit.OpenDropDown();
-
-                        // 50 %RH at equal temperatures takes about twice the test pressure.
-                        ComboBox known = Get<ComboBox>(calculator, "knownComboBox");
-                        known.SelectedIndex = known.FindStringExact("%RH");
-                        Get<C1NumericEdit>(calculator, "knownNumericEdit1").Value = 50.0;
-                        Get<C1NumericEdit>(calculator, "knownNumericEdit2").Value = 25.0;
-                        Get<C1NumericEdit>(calculator, "knownNumericEdit4").Value = 25.0;
-                        double testPressure = (double)Get<C1NumericEdit>(calculator, "knownNumericEdit3").Value;
-                        Get<Button>(calculator, "calculateButton").PerformClick();
-                        double result = (double)entryEdit.Value / testPressure;
-                        Assert.False(calculator.Visible);
-                        Get<Button>(entry, "CancelEntryButton").PerformClick();
-                        return result;
-                    });
+                        MiniHumiCalcForm calculator = m_main.Run(() =>
+                        {
+                            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(field, new object[] { EventArgs.Empty });
+                            entryEdit.OpenDropDown();
+                            return (MiniHumiCalcForm)entryEdit.DropDownForm;
+                        });
+                        Assert.True(m_main.OnScreen(entry), "the entry opens");
+                        Assert.True(m_main.OnScreen(calculator), "the calculator opens");
+                        saturationPressure = m_main.Run(() =>
+                        {
+                            // 50 %RH at equal temperatures takes about twice the test pressure.
+                            ComboBox known = Get<ComboBox>(calculator, "knownComboBox");
+                            known.SelectedIndex = known.FindStringExact("%RH");
+                            Get<C1NumericEdit>(calculator, "knownNumericEdit1").Value = 50.0;
+                            Get<C1NumericEdit>(calculator, "knownNumericEdit2").Value = 25.0;
+                            Get<C1NumericEdit>(calculator, "knownNumericEdit4").Value = 25.0;
+                            double testPressure = (double)Get<C1NumericEdit>(calculator, "knownNumericEdit3").Value;
+                            Get<Button>(calculator, "calculateButton").PerformClick();
+                            double result = (double)entryEdit.Value / testPressure;
+                            Assert.False(calculator.Visible);
+                            Get<Button>(entry, "CancelEntryButton").PerformClick();
+                            return result;
+                        });
+                    }
 
                     Assert.InRange(saturationPressure, 1.98, 2.02);
                 }
