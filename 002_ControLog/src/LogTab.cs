@@ -479,8 +479,10 @@ namespace ControLog
         if (!IsEmpty)
         {
           Panel logPanel = m_log.Parent as Panel;
-          // Scrolling to the maximum brings the newest entry into view.
-          logPanel.VerticalScroll.Value = logPanel.VerticalScroll.Maximum;
+          // Scrolling to the maximum brings the newest entry into view. AutoScrollPosition stops at
+          // the end of the content, as VerticalScroll.Value does on .NET; under Mono the latter
+          // scrolls past it.
+          logPanel.AutoScrollPosition = new System.Drawing.Point(0, logPanel.VerticalScroll.Maximum);
         }
       }
     }

@@ -263,6 +263,60 @@ namespace ControLog.Tests
         }
 
         [Fact]
+        public void LogKeepsItsNewestEntryInViewOnceItOutgrowsItsPane()
+        {
+            // The pane scrolls only on the screen, and the main form stays hidden behind its licence
+            // check: a window of its own holds a log pane built as the designer builds the Status Log's.
+            Form window = null;
+            C1.Win.C1SuperTooltip.C1SuperLabel label = new C1.Win.C1SuperTooltip.C1SuperLabel();
+            LogTab log = m_main.Run(() =>
+            {
+                window = new Form();
+                C1DockingTab tray = new C1DockingTab();
+                C1DockingTabPage page = new C1DockingTabPage();
+                Panel pane = new Panel();
+                label.AutoSize = true;
+                label.Location = new System.Drawing.Point(1, 1);
+                label.UseMnemonic = true;
+                pane.AutoScroll = true;
+                pane.Dock = DockStyle.Fill;
+                pane.Controls.Add(label);
+                page.Text = "Scrolled Log";
+                page.Controls.Add(pane);
+                tray.TabPages.Add(page);
+                tray.Dock = DockStyle.Fill;
+                window.Controls.Add(tray);
+                window.ClientSize = new System.Drawing.Size(500, 150);
+                window.Show();
+                LogTab shown = new LogTab(tray, page, label);
+                shown.Select();
+                return shown;
+            });
+            try
+            {
+                for (int i = 1; i <= 40; i++)
+                {
+                    m_main.Run(() => log.Add("Entry " + i));
+                }
+                m_main.Run(() =>
+                {
+                    Panel pane = (Panel)label.Parent;
+                    Assert.True(label.Height > pane.ClientSize.Height, "the log outgrows its pane");
+                    // The newest line is the label's last one: it ends within the pane's visible area.
+                    Assert.InRange(label.Bottom, label.Font.Height, pane.ClientSize.Height);
+                });
+            }
+            finally
+            {
+                m_main.Run(() =>
+                {
+                    log.Clear(false);
+                    window.Dispose();
+                });
+            }
+        }
+
+        [Fact]
         public void HelpShowsAboutAndReportsWhatItCannotOpen()
         {
             string licenceFile = m_main.Field<string>("m_licenseFile");
