@@ -66,7 +66,10 @@ namespace DeviceInterfaceLibrary
 
                 port.Write(Environment.NewLine);
 
-                port.ReadExisting();
+                // Mono's ReadExisting waits for a byte when none has arrived; on .NET it returns at
+                // once, so it is called only for bytes already there.
+                if (port.BytesToRead > 0)
+                    port.ReadExisting();
 
                 lock (m_lock)
                 {

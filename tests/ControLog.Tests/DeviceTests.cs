@@ -107,11 +107,19 @@ namespace ControLog.Tests
             return ((WizardForm)dialog).SelectedTab.Name;
         }
 
-        /// <summary>The stand-in's pseudo-terminal is no system port, so it is added to the list shown.</summary>
+        /// <summary>A port missing from the last port list shown, or marked in use there; Command fails on it.</summary>
+        private static string s_portNotListed;
+
+        /// <summary>The stand-in's port is picked from the list that the dialog built, as a user picks it.</summary>
         private static void SelectPort(Form dialog, string port)
         {
             ComboBox ports = Control<ComboBox>(dialog, "portComboBox");
-            if (!ports.Items.Contains(port)) { ports.Items.Add(port); }
+            if (!ports.Items.Contains(port))
+            {
+                // Still picked, so that the dialog runs to its end before Command fails.
+                s_portNotListed = port + " is not listed free: " + string.Join(", ", ports.Items.Cast<object>());
+                ports.Items.Add(port);
+            }
             ports.SelectedItem = port;
         }
 
@@ -141,7 +149,9 @@ namespace ControLog.Tests
         private void Command(string name)
         {
             C1Command command = m_main.Field<C1Command>(name);
+            s_portNotListed = null;
             m_main.Run(() => m_main.Call("MenuCommand_CommandClick", command, new CommandClickEventArgs(command)));
+            Assert.Null(s_portNotListed);
         }
 
         private DeviceParameterTab Tab(string name)

@@ -160,8 +160,8 @@ namespace ControLog.Tests
                 {
                     ComboBox ports = Get<ComboBox>(dialog, "portComboBox");
                     listed = ports.Items.Cast<object>().Select(item => item.ToString()).ToArray();
-                    // The stand-in's pseudo-terminal is not among the system's serial ports: it is picked as if it were.
-                    ports.Items.Add(standIn.Address);
+                    // A port missing from the list is still picked, so that the dialog runs to its end; the list is checked below.
+                    if (!ports.Items.Contains(standIn.Address)) { ports.Items.Add(standIn.Address); }
                     ports.SelectedItem = standIn.Address;
                     Get<C1NumericEdit>(dialog, "accessRateNumericEdit").Value = 0.5;
                     while (!Get<Button>(dialog, "m_finishButton").Enabled)
@@ -174,6 +174,7 @@ namespace ControLog.Tests
                 try
                 {
                     Assert.Equal(SerialPort.GetPortNames().OrderBy(name => name), listed.Select(item => item.Split(' ')[0]).OrderBy(name => name));
+                    Assert.Contains(standIn.Address, listed);
                     string saved = File.ReadAllText(Path.Combine(ControLogForm.ApplicationDataPath, "GeneratorConfig.xml"));
                     Assert.Contains("<PortName>" + standIn.Address + "</PortName>", saved);
                     Assert.Contains("<AccessInterval>500</AccessInterval>", saved);
