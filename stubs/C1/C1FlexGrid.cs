@@ -1606,7 +1606,13 @@ namespace C1.Win.C1FlexGrid
                     box.SelectAll();
                 }
             }
-            if (editor == m_comboEditor && typed == null)
+            if (editor == m_comboEditor && typed != null)
+            {
+                // The typed key stays: the combo selected its text on taking the focus, and the
+                // next key would replace it.
+                m_comboEditor.Select(m_comboEditor.Text.Length, 0);
+            }
+            else if (editor == m_comboEditor)
             {
                 m_comboEditor.DroppedDown = true;
             }

@@ -78,12 +78,24 @@ namespace ControLog.Tests
                 new ToolStripItemClickedEventArgs(m_main.Field<ToolStripMenuItem>(item)));
         }
 
-        /// <summary>Selects a cell and types text into it (offset 1 is a time's unit column).</summary>
+        /// <summary>
+        /// Selects a cell and types text into it as keys do: the first key press starts the cell's
+        /// editor, and the rest replaces the editor's selection (offset 1 is a time's unit column).
+        /// </summary>
         private void Type(int row, string column, string text, int offset = 0)
         {
             int col = Grid.Cols[column].Index + offset;
             Grid.Select(row, col);
-            typeof(C1FlexGridBase).GetMethod("StartEditing", Private).Invoke(Grid, new object[] { row, col, text });
+            typeof(Control).GetMethod("OnKeyPress", Private).Invoke(Grid, new object[] { new KeyPressEventArgs(text[0]) });
+            Control editor = Get<Control>(Grid, "m_editor");
+            if (editor is ComboBox)
+            {
+                ((ComboBox)editor).SelectedText = text.Substring(1);
+            }
+            else
+            {
+                ((TextBoxBase)editor).SelectedText = text.Substring(1);
+            }
             Grid.FinishEditing();
         }
 
