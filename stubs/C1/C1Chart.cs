@@ -195,7 +195,7 @@ namespace C1.Win.C1Chart
         // Draws the chart into bounds, for example a printed page.
         public void Draw(Graphics graphics, Rectangle bounds)
         {
-            Render(graphics, bounds);
+            C1.Win.PrintedPage.Draw(graphics, bounds, g => Render(g, bounds));
         }
 
         // Saves the chart at its size on screen, as a metafile for Emf or Wmf, else as a bitmap.

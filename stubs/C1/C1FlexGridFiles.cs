@@ -844,8 +844,12 @@ namespace C1.Win.C1FlexGrid
 
             public void PrintPage(object sender, PrintPageEventArgs e)
             {
-                Rectangle page = e.MarginBounds;
-                Graphics g = e.Graphics;
+                PrintedPage.Draw(e.Graphics, e.MarginBounds, g => e.HasMorePages = DrawPage(g, e.MarginBounds));
+            }
+
+            // Draws the page's rows; true while pages are left.
+            private bool DrawPage(Graphics g, Rectangle page)
+            {
                 List<int> fixedCols = new List<int>();
                 for (int c = 0; c < m_grid.FixedColCount; c++)
                 {
@@ -886,14 +890,15 @@ namespace C1.Win.C1FlexGrid
                 }
                 if (m_nextRow < rowEnd)
                 {
-                    e.HasMorePages = true;
+                    return true;
                 }
                 else if (m_band + 1 < m_bands.Count)
                 {
                     m_band++;
                     m_nextRow = m_grid.FixedRowCount;
-                    e.HasMorePages = true;
+                    return true;
                 }
+                return false;
             }
 
             private void MakeBands(int pageWidth, List<int> fixedCols)

@@ -224,20 +224,27 @@ namespace ControLog.Tests
             Menu("printGraphCommand");
             Assert.StartsWith("Print", m_main.Dialogs.Last());
 
-            // The page the print document hands to the graph, as a preview renders it.
-            using (Bitmap page = new Bitmap(1100, 850))
+            // The page the print document hands to the graph: Mono's printer page (PostScript, in
+            // hundredths of an inch), made as its print controller makes it, then rendered at 100 dpi.
+            string file = Path.Combine(MainForm.Home, "graph.ps");
+            m_main.Run(() =>
             {
-                m_main.Run(() =>
+                object[] context = { file, 1100 * 72 / 100, 850 * 72 / 100, 300.0, 300.0, IntPtr.Zero };
+                typeof(Graphics).Assembly.GetType("System.Drawing.Printing.PrintingServicesUnix").GetMethod("GdipGetPostScriptGraphicsContext", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, context);
+                using (Graphics g = (Graphics)typeof(Graphics).GetConstructor(BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(IntPtr) }, null).Invoke(new object[] { context[5] }))
                 {
-                    using (Graphics g = Graphics.FromImage(page))
-                    {
-                        g.Clear(Color.White);
-                        PrintPageEventArgs(graph, g);
-                    }
-                });
+                    g.PageUnit = GraphicsUnit.Display;
+                    PrintPageEventArgs(graph, g);
+                }
+            });
+            System.Diagnostics.Process.Start("gs", "-q -dBATCH -dNOPAUSE -sDEVICE=png16m -r100 -sOutputFile=\"" + file + ".png\" \"" + file + "\"").WaitForExit();
+            using (Bitmap page = new Bitmap(file + ".png"))
+            {
                 Func<int, int, bool> inked = (x, y) => page.GetPixel(x, y).ToArgb() != Color.White.ToArgb();
                 Assert.True(Enumerable.Range(0, 1050 / 5).Sum(i => Enumerable.Range(0, 700 / 5).Count(j => inked(25 + i * 5, 75 + j * 5))) > 100, "the graph is drawn on the page");
                 Assert.False(Enumerable.Range(0, 1100).Any(x => inked(x, 10) || inked(x, 840)), "only within the margins");
+                // The X axis labels and title lie under the plot, in the margins' bottom band (only texts are there).
+                Assert.True(Enumerable.Range(25, 1050).Any(x => Enumerable.Range(775 - 28, 22).Any(y => page.GetPixel(x, y).GetBrightness() < 0.3f)), "the X axis is labelled");
             }
 
             Menu("closeGraphCommand");
