@@ -7,8 +7,8 @@ namespace C1.Win
 {
     internal static class PrintedPage
     {
-        // Mono's libgdiplus scales lines to a printer's page unit (1/100 inch) but places and sizes
-        // text in device points, so printed texts would stray from their lines. Under Mono the page
+        // Mono's libgdiplus scales lines to a printer's page unit (1/100 inch) but places text in
+        // the device's own units, so printed texts would stray from their lines. Under Mono the page
         // is drawn as on the screen instead, three pixels to the unit, and that picture onto the page.
         internal static void Draw(Graphics graphics, Rectangle bounds, Action<Graphics> draw)
         {
