@@ -804,6 +804,24 @@ namespace C1.Win.C1FlexGrid
                     using (PrintPreviewDialog preview = new PrintPreviewDialog())
                     {
                         preview.Document = document;
+                        // Mono's preview has a ToolBar whose Print button (Tag 0) does not print, and its preview
+                        // controller stays on the document; .NET's preview (a ToolStrip) prints by itself.
+                        foreach (Control control in preview.Controls)
+                        {
+                            if (control is ToolBar)
+                            {
+                                ((ToolBar)control).ButtonClick += (sender, e) =>
+                                {
+                                    if (Equals(e.Button.Tag, 0))
+                                    {
+                                        PrintController shown = document.PrintController;
+                                        document.PrintController = new PrintControllerWithStatusDialog(new StandardPrintController());
+                                        try { document.Print(); }
+                                        finally { document.PrintController = shown; }
+                                    }
+                                };
+                            }
+                        }
                         preview.ShowDialog(FindForm());
                     }
                 }

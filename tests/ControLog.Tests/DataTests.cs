@@ -183,10 +183,11 @@ namespace ControLog.Tests
         }
 
         [Fact]
-        public void PrintAsksForThePageSetupAndThePreviewShowsPages()
+        public void PrintAsksForThePageSetupAndThePreviewShowsAndPrintsPages()
         {
             DataTab tab = Load(WriteData("print.csv", ",", 0, 60), FileFormatEnum.TextComma);
             int pages = 0;
+            bool printed = false;
             bool printers = System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count > 0;
             // The page setup, then the preview; with no printer the preview reports it in a box of its own.
             for (int i = 0; i < 4; i++)
@@ -195,7 +196,12 @@ namespace ControLog.Tests
                 {
                     if (dialog is PrintPreviewDialog)
                     {
-                        pages = Pages(((PrintPreviewDialog)dialog).Document);
+                        System.Drawing.Printing.PrintDocument document = ((PrintPreviewDialog)dialog).Document;
+                        pages = Pages(document);
+                        // Its Print button sends the document to print (cancelled here, as there may be no printer).
+                        document.BeginPrint += (sender, e) => { printed = !document.PrintController.IsPreview; e.Cancel = true; };
+                        ToolBar tools = dialog.Controls.OfType<ToolBar>().Single();
+                        typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tools, new object[] { new ToolBarButtonClickEventArgs(tools.Buttons[0]) });
                         dialog.Close();
                     }
                     else
@@ -216,6 +222,7 @@ namespace ControLog.Tests
                 }
 
                 Assert.True(pages > 1, "pages in the preview: " + pages);
+                Assert.True(printed, "the preview's Print button printed nothing: " + string.Join("|", m_main.Dialogs));
                 Assert.Contains("'print.csv' printed", m_main.Run(() => StatusText()));
             }
             finally
