@@ -584,6 +584,10 @@ namespace ControLog
                         
                         toleranceNumericEdit.Value = Convert.ToDouble(text);
                     }
+                    else
+                    {
+                        toleranceNumericEdit.Value = null;
+                    }
 
                     if (grid[selectedRow, 5] != null)
                     {
@@ -593,6 +597,11 @@ namespace ControLog
                         // value with the row's unit.
                         sampleSizeUnitComboBox.SelectedItem = (string)grid[selectedRow, 8];
                         sampleSizeNumericEdit.Value = Convert.ToDouble((string)grid[selectedRow, 7]);
+                    }
+                    else
+                    {
+                        standardDeviationNumericEdit.Value = null;
+                        sampleSizeNumericEdit.Value = null;
                     }
                 }
                 else
