@@ -638,7 +638,7 @@ namespace ControLog
                                                     // m_lastUnit to the new unit. An entry of 100 in one
                                                     // unit is rewritten as the same quantity in the new
                                                     // one, not left as the number 100.
-                                                    if (itemColumn[1] != null && m_standardIsManuallyEntered)
+                                                    if (itemColumn[1] != null && m_standardIsManuallyEntered && m_lastUnit != "***")
                                                     {
                                                         DataItem ditem = new DataItem(m_standardsDisplayName, m_calDataType, (double)itemColumn[1], m_lastUnit);
                                                         itemColumn[1] = ControLogForm.SystemUnits.GetValue(ditem);
