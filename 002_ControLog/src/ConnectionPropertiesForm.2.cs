@@ -28,12 +28,13 @@ namespace ControLog
         {
             get
             {            
-                // Only the checked connection's fields are written. All other fields keep what the
-                // last setter stored.
+                // Only the checked connection's fields and the link flags are written. All other
+                // fields keep what the last setter stored.
                 if(checkBoxSerialGenerator.Checked)
                 {
                     m_generatorConfiguration.CommPort = SerialPort;
                     m_generatorConfiguration.UseSerial = true;
+                    m_generatorConfiguration.UseGPIB = false;
                 }
                 else if(checkBox488Generator.Checked)
                 {
@@ -46,6 +47,7 @@ namespace ControLog
                         secondary = Convert.ToByte(comboBoxSecondaryAddress.SelectedItem);
                     m_generatorConfiguration.SecondaryAddress = secondary;
                     m_generatorConfiguration.UseGPIB = true;
+                    m_generatorConfiguration.UseSerial = false;
                 }
                 // The access interval is written for every connection type.
                 m_generatorConfiguration.AccessIntervalMilliSeconds = AccessInterval.MilliSeconds;
