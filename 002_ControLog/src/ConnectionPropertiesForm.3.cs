@@ -268,8 +268,9 @@ namespace ControLog
             if ( textBoxContents != "" )
             {
                 // The caret sits just after the character just typed. On rejection that one
-                // character is removed and the caret is put back. Setting Text raises this handler
-                // again for the shortened text.
+                // character (or, for an illegal character, the first illegal one) is removed and
+                // the caret is put back. Setting Text raises this handler again for the shortened
+                // text.
                 int currentPosition = textBoxDataItemSyntax.SelectionStart - 1;
 
                 // Trim removes legal characters from both ends, so anything left means at least
@@ -284,6 +285,7 @@ namespace ControLog
                 if ( trimmedString != "" )
                 {
                     MessageBox.Show( "The syntax cannot contain characters other than those defined in the legend.", "Invalid Entry", MessageBoxButtons.OK, MessageBoxIcon.Error );
+                    currentPosition = textBoxDataItemSyntax.Text.IndexOf( trimmedString[0] );
                     textBoxDataItemSyntax.Text = textBoxDataItemSyntax.Text.Remove( currentPosition, 1 );
                     textBoxDataItemSyntax.SelectionStart = currentPosition;
                 }
