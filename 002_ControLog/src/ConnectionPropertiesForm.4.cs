@@ -237,7 +237,10 @@ namespace ControLog
 					m_commands[m_commandIndex].EncodedSetupCommands = new List<string>();
 					foreach (string setupCommand in textBoxSetupCommand.Lines)
 					{
-						m_commands[m_commandIndex].EncodedSetupCommands.Add(setupCommand);
+						if (setupCommand != "")
+						{
+							m_commands[m_commandIndex].EncodedSetupCommands.Add(setupCommand);
+						}
 					}
 				}
 			}
