@@ -32,7 +32,7 @@ namespace ControLog
                         // user data. Both are skipped.
                         if (row.Index > 0 && !row.IsNew)
                         {
-                            if ((string) row["Flag"] == "")
+                            if (string.IsNullOrEmpty((string) row["Flag"]))
                                 throw new Exception("Invalid Flag Definition");
 
                             if (row["Numeric Value"] == null)
@@ -252,7 +252,7 @@ namespace ControLog
             }
 
             if (portComboBox.Items.Count > 0)
-                portComboBox.SelectedIndex = (index < 0) ? 0 : index;
+                portComboBox.SelectedIndex = (index < 0 || index >= portComboBox.Items.Count) ? 0 : index;
             else
                 MessageBox.Show(@"No communication ports were detected.  " + 
                                 @"Please check all cables and connections", "No Comm Ports", 
