@@ -250,7 +250,8 @@ namespace ControLog
 			m_summaryTab = summaryTab;
 
 			// create the summary data in the background
-			backgroundWorker.RunWorkerAsync();
+			backgroundWorker.RunWorkerAsync( new object[] { listBoxDeviceTimeRange.SelectedIndex,
+				startTimePicker.Value, endTimePicker.Value } );
 		}
 
 		/// <summary>
@@ -748,6 +749,11 @@ namespace ControLog
 		/// <param name="e">The event data.</param>
 		private void listBoxDeviceTimeRange_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			if ( listBoxDeviceTimeRange.SelectedItem == null )
+			{
+				return;
+			}
+
 			// get the device
 			string dataTabName = listBoxDeviceTimeRange.SelectedItem.ToString();
 
@@ -1056,10 +1062,11 @@ namespace ControLog
 		private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
 		{
 			m_canceled = false;
+			object[] args = ( object[] )e.Argument;
 			// create the data summary
 			m_summaryTab.Create( backgroundWorker, m_uniqueName, m_devices,
-				listBoxDeviceTimeRange.SelectedIndex, startTimePicker.Value,
-				endTimePicker.Value, m_dataInterval );
+				( int )args[ 0 ], ( DateTime )args[ 1 ],
+				( DateTime )args[ 2 ], m_dataInterval );
 		}
 
 		/// <summary>
