@@ -168,10 +168,10 @@ namespace ControLog
                     {
                         if (m_grid.Cols.Count - 1 > m_dataPointSettings.DataPoints.Count)
                         {
-                            // Both branches leave DataPoints.Count + 2 columns: the time column,
+                            // Both branches leave at least DataPoints.Count + 2 columns: the time column,
                             // one column per data point and one spare. For example, 3 points give
                             // 5 columns.
-                            m_grid.Cols.Count = m_dataPointSettings.DataPoints.Count + 2; 
+                            m_grid.Cols.Count = Math.Max(m_grid.Cols.Count, m_dataPointSettings.DataPoints.Count + 2); 
                         }
                         else
                         {
@@ -211,7 +211,7 @@ namespace ControLog
                                 pointRow += item.TimeStamps.Count - 1;
                                 foreach (DateTime stamp in item.TimeStamps)
                                 {
-                                    m_grid[pointRow--, dataPointNumber] = stamp.ToString();
+                                    m_grid[pointRow--, dataPointNumber] = stamp;
                                 }
                                 pointRow += item.TimeStamps.Count + 1;
                                 if (m_dataPointSettings.IncludeAverage)

@@ -325,6 +325,15 @@ namespace ControLog.Tests
                     Assert.Equal(average, block[5]);
                     Assert.Equal(mean, double.Parse(average[1]), 2);
                     Assert.Equal(Math.Sqrt(values.Sum(v => (v - mean) * (v - mean)) / (values.Length - 1)), double.Parse(deviation[1]), 2);
+
+                    // A block of three points, then one of a single point: the wider block keeps its third column.
+                    Action take = () => { Click("dataTakePointCommand"); m_main.Run(() => m_main.Call("DataStorageTimer_Tick", null, EventArgs.Empty)); };
+                    List<DataPoint> chosen = m_main.Run(() => points.Properties.DataPoints);
+                    m_main.Run(() => chosen.AddRange(new[] { chosen[0], chosen[0] }));
+                    take();
+                    m_main.Run(() => chosen.RemoveRange(1, 2));
+                    take();
+                    Assert.Equal(7, m_main.Run(() => Rows(Grid(points))).Count(r => r.Length > 3 && r[3] != ""));
                 }
                 finally
                 {
