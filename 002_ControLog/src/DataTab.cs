@@ -463,7 +463,6 @@ namespace ControLog
                             ControLogForm.DataFileFormat = format;
                             ControLogForm.DataFileExtension = Path.GetExtension(opendialogue.FileName);
                         }
-                        m_needsToBeSaved = false;
 
                         ControLogForm.StatusLog.Add("Data loaded from file \"" + Path.GetFileName(opendialogue.FileName) + "\"");
                     }
@@ -653,9 +652,10 @@ namespace ControLog
             Monitor.Enter(m_lock);
             try
             {
-                // Only a Cancel result keeps the tab open. Saving, answering No, or having nothing
-                // to save all lead to Hide, which clears the grid.
-                if (AskToSave() != DialogResult.Cancel)
+                // Only a Cancel or Abort result keeps the tab open. Saving, answering No, or having
+                // nothing to save all lead to Hide, which clears the grid.
+                DialogResult saveResult = AskToSave();
+                if (saveResult != DialogResult.Cancel && saveResult != DialogResult.Abort)
                 {
                     this.Hide();
                 }
@@ -814,7 +814,7 @@ namespace ControLog
                             if (sum >= sampleSize)
                             {
                                 bottomRow = row;        // stat will reported for the prospective sample set of entries 
-                                break;                  //   found above, for points between bottomRow and topRow
+                                if (sampleSize != TimeSpan.Zero) break;                  //   found above, for points between bottomRow and topRow
                             }
                         }
                         else if (m_grid[row, 0] is string && (String)m_grid[row, 0] == DATE_TIME_HEADER)
@@ -1247,7 +1247,7 @@ namespace ControLog
                     // Rows are visited from the newest backward, so both lists come out newest
                     // first. Example: with 11 rows (header plus 10 points) and numberOfPoints 3,
                     // rows 10, 9 and 8 are read.
-                    int first = m_grid.Rows.Count - numberOfPoints;
+                    int first = Math.Max(1, m_grid.Rows.Count - numberOfPoints);
                     for (int i = last; i >= first; i--)  // grid rows divided into history and current set
                     {
                         Column col = GetColumn(DATE_TIME_HEADER);
@@ -1300,7 +1300,7 @@ namespace ControLog
 
                 if (col != null)
                 {
-                    ret = Convert.ToDateTime(col[0]);
+                    ret = Convert.ToDateTime(col[1]);
                 }
             }
             finally
@@ -1827,7 +1827,8 @@ namespace ControLog
             // the tab that owns the closing page acts.
             if (this.IsThisPage(e.TabPage))
             {
-                if (AskToSave() == DialogResult.Cancel)
+                DialogResult saveResult = AskToSave();
+                if (saveResult == DialogResult.Cancel || saveResult == DialogResult.Abort)
                 {
                     e.Cancel = true;
                 }
