@@ -206,20 +206,20 @@ namespace ControLog
                 bool firstitem = true;
 
                 Column col;
+                // Column 0 is the date/time column, with or without setpoints.
+                col = m_grid.Cols[0];
+                col.DataType = typeof(System.DateTime);
+                col.Name = DATE_TIME_HEADER;
+                col.Caption = col.Name;
+                col.Format = "G";
+                col.UserData = null;
+
                 foreach (DataItem item in m_generator.Setpoints)
                 {
                     DataItem setpointItem = item;
 
-                    // Only the first setpoint also sets up column 0 as the date/time column.
                     if (firstitem)
                     {
-                        col = m_grid.Cols[0];
-                        col.DataType = typeof(System.DateTime);
-                        col.Name = DATE_TIME_HEADER;
-                        col.Caption = col.Name;
-                        col.Format = "G";
-                        col.UserData = null;
-
                         // Check first item for IQT pressure.
                         iqtPressure = setpointItem;
                     }
