@@ -165,19 +165,19 @@ namespace ControLog
 
                             System.Collections.Generic.List<DataItem> setpoints = new System.Collections.Generic.List<DataItem>();
 
-                            foreach (DataItem item in ControLogForm.Generator.Setpoints)
+                            foreach (DataItem item in m_dataTab.Generator.Setpoints)
                             {
                                 // An invalid setpoint is replaced by the actual value of the same
                                 // name; an unnamed invalid one is left out.
                                 if (item.Valid)
                                     setpoints.Add(item);
                                 else if (item.Name != "")
-                                    setpoints.Add(ControLogForm.Generator.GetActualValue(item.Name));
+                                    setpoints.Add(m_dataTab.Generator.GetActualValue(item.Name));
                             }
 
                             // replace the DP and %RH entries with a simple %RH entry
                             System.Collections.Generic.List<string> setpointNames = new System.Collections.Generic.List<string>();
-                            foreach (string name in ControLogForm.Generator.SupportedKnownItems)
+                            foreach (string name in m_dataTab.Generator.SupportedKnownItems)
                             {
                                 // Every %RH variant collapses into a single "%RH" entry, added
                                 // once.
@@ -192,10 +192,10 @@ namespace ControLog
                                 }
                             }
 
-                            string knownSetpointName = ControLogForm.Generator.CurrentKnown.Contains("%RH") ? "%RH" : ControLogForm.Generator.CurrentKnown;
+                            string knownSetpointName = m_dataTab.Generator.CurrentKnown.Contains("%RH") ? "%RH" : m_dataTab.Generator.CurrentKnown;
                             string knownTemperatureName = numericEdit.Label.Text.Contains("%RH") ? "%RH" : numericEdit.Label.Text;
                             (specialForm as MiniHumiCalcForm).Configure(knownTemperatureName, knownSetpointName, setpoints, setpointNames,
-                                ControLogForm.Generator.IsLowHumidityGenerator);
+                                m_dataTab.Generator.IsLowHumidityGenerator);
 
                          }
 
