@@ -41,7 +41,7 @@ namespace ControLog
         /// <returns>true if this object matches the point</returns>
         public bool IsTheSame(GraphPoint point)
         {
-            return (point.X == X) && (point.Y == Y) && (point.Y1 == Y1);
+            return (point.X == X) && point.Y.Equals(Y) && point.Y1.Equals(Y1);
         }
     }
 }
