@@ -649,10 +649,12 @@ namespace ControLog
         {
             String fileName = (String) e.Argument;
 
-            FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
+            FileStream stream = null;
 
             try
             {
+                stream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
+
                 XmlSerializer serializer = new XmlSerializer(typeof(HumidityEngineLibrary.Solution));
 
                 XmlReaderSettings settings = new XmlReaderSettings();
@@ -670,7 +672,10 @@ namespace ControLog
             }
             finally
             {
-                stream.Close();
+                if(stream != null)
+                {
+                    stream.Close();
+                }
             }
         }
 
