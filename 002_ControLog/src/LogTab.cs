@@ -41,6 +41,7 @@ namespace ControLog
     private bool m_needsToBeSaved;
     private bool m_displayInStatusBar;
     private bool m_locked;
+    private bool m_reportingBackupError;
     private DialogResult m_dialogResult;
     private string m_backupFileName;
     private string m_temporaryFileName;
@@ -563,25 +564,18 @@ namespace ControLog
     }
 
     /// <summary>
-    /// FileMode.Create overwrites an existing file. A failure here becomes a log entry.
+    /// FileMode.Create overwrites an existing file. A failure here is passed on to the caller.
     /// </summary>
     private void Save(string fileName)
     {
+      StreamWriter fileStream = new StreamWriter(new FileStream(fileName, FileMode.Create, FileAccess.Write));
       try
       {
-        StreamWriter fileStream = new StreamWriter(new FileStream(fileName, FileMode.Create, FileAccess.Write));
-        try
-        {
-          fileStream.WriteLine(m_log.Text);
-        }
-        finally
-        {
-          fileStream.Close();
-        }
+        fileStream.WriteLine(m_log.Text);
       }
-      catch (Exception exception)
+      finally
       {
-        Add(APPLICATION_ERROR_PREAMBLE + exception.Message);
+        fileStream.Close();
       }
     }
 
@@ -595,7 +589,26 @@ namespace ControLog
         // Unchanged text is not rewritten.
         if (m_log.Text != m_lastLog)
         {
-          Save(m_backupFileName);
+          try
+          {
+            Save(m_backupFileName);
+          }
+          catch (Exception exception)
+          {
+            // A failed backup write becomes a log entry; the backup write for that entry is not reported again.
+            if (!m_reportingBackupError)
+            {
+              m_reportingBackupError = true;
+              try
+              {
+                Add(APPLICATION_ERROR_PREAMBLE + exception.Message);
+              }
+              finally
+              {
+                m_reportingBackupError = false;
+              }
+            }
+          }
         }
       }
       else if (File.Exists(m_backupFileName))

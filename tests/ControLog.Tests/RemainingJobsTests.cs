@@ -260,6 +260,22 @@ namespace ControLog.Tests
             });
             Assert.Equal(asked + 1, m_main.Dialogs.Count(shown => shown.StartsWith("Save log?")));
             Assert.DoesNotContain("Second entry", m_main.Run(() => m_main.Field<C1.Win.C1SuperTooltip.C1SuperLabel>("superLabelStatusLog").Text));
+
+            // A backup that cannot be written is logged once, and the entry still shows.
+            FieldInfo backup = typeof(LogTab).GetField("m_backupFileName", BindingFlags.NonPublic | BindingFlags.Instance);
+            object backupFileName = backup.GetValue(log);
+            backup.SetValue(log, Path.Combine(MainForm.Home, "missing", "Status Log.html"));
+            try
+            {
+                m_main.Run(() => log.Add("Third entry"));
+                string shownLog = m_main.Run(() => m_main.Field<C1.Win.C1SuperTooltip.C1SuperLabel>("superLabelStatusLog").Text);
+                Assert.Contains("Third entry", shownLog);
+                Assert.Contains("Application Error: ", shownLog);
+            }
+            finally
+            {
+                backup.SetValue(log, backupFileName);
+            }
         }
 
         [Fact]
