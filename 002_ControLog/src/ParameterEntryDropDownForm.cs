@@ -87,9 +87,13 @@ namespace ControLog
             // unchanged if m_text isn't an double state or a valid number.
             if (m_dictionary != null)
             {
-                // When a dictionary is set, its meaning for the typed phrase replaces the text, so
-                // that meaning is what gets parsed.
-                text = m_dictionary.HardwarePhraseToMeaning(EntryNumericEdit.Text).ToString();
+                // When a dictionary is set and the typed phrase has a meaning, that meaning replaces
+                // the text, so that meaning is what gets parsed.
+                double meaning = (double)m_dictionary.HardwarePhraseToMeaning(EntryNumericEdit.Text);
+                if (!Double.IsNaN(meaning))
+                {
+                    text = meaning.ToString();
+                }
             }
             // The form closes only when the text parses. Otherwise it stays open for correction.
             if (Double.TryParse(text, out m_result))
