@@ -337,6 +337,7 @@ namespace ControLog
                 {
                     m_uncertainty.Value = ControLogForm.SystemUnits.GetValue(value);
                     m_uncertainty.ValueIsDbNull = false;
+                    m_uncertainty.Visible = true;
                     m_uncertainty.Enabled = true ;
                 }
                 else
