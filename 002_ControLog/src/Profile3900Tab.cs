@@ -658,6 +658,10 @@ namespace ControLog
                                             conditions.Add(new AssuranceCondition(tab, stdDev, sampleSize.Value()));
                                         }
                                     }
+                                    else
+                                    {
+                                        col2 += 7; // Rest of this condition's columns
+                                    }
                                 }
 
                                 // Add the point to the list
@@ -2012,11 +2016,12 @@ namespace ControLog
                 m_generator.LimitSetpointValue(ref pressureItem);
                 double val = ControLogForm.SystemUnits.GetValue(pressureItem);
 
-                // The grid's row-1 copy is written only when the entered value already lies within
-                // the generator's limits. A clamped value is put back into the edit instead.
+                // The grid's row-1 copy always receives the value. A clamped value is also put
+                // back into the edit.
                 if (val != (double)m_testPressureEdit.Value)
                 {
                     m_testPressureEdit.Value = val;
+                    m_grid.Cols["Test Pressure"][1] = val;
                 }
                 else
                 {
@@ -2036,6 +2041,7 @@ namespace ControLog
                 if (val != (double)m_testTemperatureEdit.Value)
                 {
                     m_testTemperatureEdit.Value = val;
+                    m_grid.Cols["Test Temperature"][1] = val;
                 }
                 else
                 {

@@ -221,6 +221,12 @@ namespace ControLog.Tests
                     Assert.Equal(new object[] { null, "Purge" }, new[] { Grid.Cols["Generator Mode"][2], Grid.Cols["Generator Mode"][3] });
                     ContextMenu("profileDeletePointToolStripMenuItem");
                     Assert.Equal("Purge", Grid.Cols["Generator Mode"][2]);
+                    // A test pressure past the generator's limit is clamped, in the field and in the profile.
+                    C1NumericEdit testPressure = Get<C1NumericEdit>(Profile, "m_testPressureEdit");
+                    testPressure.Value = 1e6;
+                    typeof(Control).GetMethod("OnValidated", Private).Invoke(testPressure, new object[] { EventArgs.Empty });
+                    Assert.NotEqual(1e6, (double)testPressure.Value);
+                    Assert.Equal(testPressure.Value, Grid.Cols["Test Pressure"][1]);
                 });
                 string[] first = Row(1);
                 string[] second = Row(2);
