@@ -119,7 +119,7 @@ namespace ControLog
     /// </summary>
     public void Stop()
     {
-      // After Stop, m_time holds the measured elapsed time instead of the configured time.
+      // After Stop, m_time holds the measured elapsed time less the hold time instead of the configured time.
       // PhaseTime and anything derived from m_time change accordingly.
       m_phaseTimer.Stop();
       m_holdTimer.Stop();
@@ -127,7 +127,7 @@ namespace ControLog
 
       // Save the elapsed time in the phase timer object
 
-      m_time.Set(m_phaseTimer.ElapsedMilliseconds, Time.Unit.milliSecond);
+      m_time.Set(m_phaseTimer.ElapsedMilliseconds - m_holdTimer.ElapsedMilliseconds, Time.Unit.milliSecond);
     }
 
     /// <summary>

@@ -478,7 +478,9 @@ namespace ControLog.Tests
             Assert.True(ramp.IsComplete);
             Assert.Equal(-10, ControLogForm.SystemUnits.GetValue(ramp.Setpoints[0]), 3);
             ramp.Stop();
-            Assert.InRange(point.RampTime.MilliSeconds, 3000, 4000);
+            // Once stopped, the hold counts neither as ramp time nor as time remaining.
+            Assert.InRange(point.RampTime.MilliSeconds, 2000, 3000);
+            Assert.Equal(0, ramp.Remaining.TotalSeconds);
         }
 
         [Fact]
