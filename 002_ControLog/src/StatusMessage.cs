@@ -187,6 +187,7 @@ namespace ControLog
         {
             // Reset so an instance that was cleared earlier can be shown again.
             m_message.Cleared = false;
+            m_message.StartTime.Reset();
             m_messages.Push(m_message);
         }
 
@@ -245,6 +246,10 @@ namespace ControLog
                     // shown in the same pass; the recursion goes one level deeper for each cleared
                     // message on top.
                     m_currentMessage = m_messages.Pop();
+                    if ((m_currentMessage.Title != "") && m_dialog.Visible)
+                    {
+                        m_dialog.Close();
+                    }
                     DoWork();
                 }
                 else
