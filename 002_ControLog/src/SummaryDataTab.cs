@@ -466,14 +466,15 @@ namespace ControLog
                     deviceTime = time + interval.Value();
                 }
 
-                // IsValid is set only after a complete build; an exception or cancellation leaves
-                // it as it was.
+                // IsValid is set only after a complete build; an exception clears it and a
+                // cancellation leaves it as it was.
                 SaveBackupFile();
                 m_valid = true;
                 m_needsToBeSaved = true;
             }
             catch (Exception)
             {
+                m_valid = false;
             }
         }
         #endregion Public methods
