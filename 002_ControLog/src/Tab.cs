@@ -80,6 +80,7 @@ namespace ControLog
             }
 
             m_page.TabVisible = true;
+            Group.Show();
         }
 
         public virtual void Hide()
