@@ -421,8 +421,11 @@ namespace DeviceInterfaceLibrary
             {
                 Console.WriteLine("Basic Device Timer Frame Overrun!  Frame lost");
 
-                // This enqueue happens without the lock.
-                m_statusQueue.Enqueue(new DoWorkStatus("", "", "Timer Frame Overrun: Frame lost",true,false));
+                // This enqueue waits for the lock, since the queue is shared.
+                lock (m_lock)
+                {
+                    m_statusQueue.Enqueue(new DoWorkStatus("", "", "Timer Frame Overrun: Frame lost",true,false));
+                }
             }
 
             #endregion
