@@ -894,6 +894,7 @@ namespace Generator3900Library
 
                                     // Add uncertainties from vapor pressure and enhancement factor
                                     foreach (HumidityEngineLibrary.SaturationVaporPressure.Type i in Enum.GetValues(typeof(HumidityEngineLibrary.SaturationVaporPressure.Type)))
+                                    lock (m_lock)
                                     {
                                         if (this.ApplySaturationVaporPressureUncertainty)
                                         {
@@ -1593,7 +1594,11 @@ namespace Generator3900Library
             else
             {
                 Console.WriteLine("Generator 3900 Timer Frame Overrun!  Frame lost");
-                m_statusQueue.Enqueue(new DoWorkStatus("", "", "Timer Frame Overrun: Frame lost", true, false));
+                // This enqueue waits for the lock, since the queue is shared.
+                lock (m_lock)
+                {
+                    m_statusQueue.Enqueue(new DoWorkStatus("", "", "Timer Frame Overrun: Frame lost", true, false));
+                }
             }
         }
 
