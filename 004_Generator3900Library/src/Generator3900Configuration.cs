@@ -301,7 +301,7 @@ namespace Generator3900Library
         }
 
         /// <summary>
-        /// These settings are fixed at false, and assignments to them are ignored.
+        /// UseGPIB is fixed at false and UseSerial at true, and assignments to them are ignored.
         /// </summary>
         public bool UseGPIB
         {
@@ -311,7 +311,7 @@ namespace Generator3900Library
 
         public bool UseSerial
         {
-            get { return false; }
+            get { return true; }
             set { ; }
         }
 
