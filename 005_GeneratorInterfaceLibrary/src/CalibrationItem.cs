@@ -85,8 +85,8 @@ namespace GeneratorInterfaceLibrary
         {
             // Y is rebuilt one entry per Y_Items element below, so that it stays index-aligned
             // with the X passed in.
-            this.X.Clear();
-            Y.Clear();
+            this.X = new List<double>();
+            Y = new List<double>();
             List<double> temp = new List<double>();
 
             foreach (DataItem item in Y_Items)
