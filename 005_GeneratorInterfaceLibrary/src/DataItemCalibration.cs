@@ -165,9 +165,9 @@ namespace GeneratorInterfaceLibrary
                     double c = m_coef[0] - cal;
 
                     // This is the stable quadratic formula, using q and c/q to avoid cancellation.
-                    // Math.Sign(0) is 0, so b = 0 drops the root term, and a negative discriminant
-                    // gives NaN.
-                    double q = -0.5 * (b + Math.Sign(b) * Math.Sqrt(Math.Pow(b, 2) - 4 * a * c));
+                    // b = 0 is given a positive sign so the root term is kept, and a negative
+                    // discriminant gives NaN.
+                    double q = -0.5 * (b + (b >= 0 ? 1 : -1) * Math.Sqrt(Math.Pow(b, 2) - 4 * a * c));
                     double root1 = q / a;
                     double root2 = c / q;
 
