@@ -149,7 +149,11 @@ namespace HumidityEngineLibrary
             lock (m_lock)
             {
                 if (m_Atype == Coefficient.Ferrel)
-                    m_A = 0.00066 * (1.0 + 0.00115 * Tw.Celsius());
+                {
+                    double a = 0.00066 * (1.0 + 0.00115 * Tw.Celsius());
+                    m_A = a;
+                    return a;
+                }
                 return m_A;
             }
         }
