@@ -40,7 +40,7 @@ namespace HumidityEngineLibrary
             m_Pc = Pc;
             // Ideal-gas relation Pv = ρ·R·T/Mv, which turns the input density into a vapour
             // pressure and then into a dew/frost point.
-            Pressure Pv = new Pressure((AH.GramsPerCubicMillimeter() * m_R * Tc.Kelvin() / m_Mv), Pressure.Unit.Pa);
+            Pressure Pv = new Pressure((AH.GramsPerCubicMeter() * m_R * Tc.Kelvin() / m_Mv), Pressure.Unit.Pa);
             // Only the dew/frost point is kept; Value recomputes the density from it, so the
             // output round-trips through this conversion.
             m_Tdf = new DewFrostPoint(Pv, Pc);

@@ -70,13 +70,13 @@ namespace HumidityEngineLibrary
         {
             // Divides g/m^3 by 1000 to get g/l, undoing the factor used by StoreDensity; 1500
             // g/m^3 gives 1.5 g/l.
-            return GramsPerCubicMillimeter() / 1000d;
+            return GramsPerCubicMeter() / 1000d;
         }
         /// <summary>
         /// Gets the Density value in g/m^3.
         /// </summary>
         /// <returns>Density value in g/m^3.</returns>
-        public double GramsPerCubicMillimeter()
+        public double GramsPerCubicMeter()
         {
             return m_value;
         }
@@ -86,7 +86,7 @@ namespace HumidityEngineLibrary
         /// <returns>Density value in lb/ft^3.</returns>
         public double PoundsPerCubicFeet()
         {
-            return GramsPerCubicMillimeter() / 16018.463373960138;    // g/m^3 to lb/ft^3
+            return GramsPerCubicMeter() / 16018.463373960138;    // g/m^3 to lb/ft^3
         }
         /// <summary>
         /// Retrieves the Density value in the specified unit.
@@ -107,7 +107,7 @@ namespace HumidityEngineLibrary
                 case Unit.g_m3:
                 // Any unknown unit falls through to g/m^3 and does not throw, unlike StoreDensity.
                 default:
-                    D = GramsPerCubicMillimeter();
+                    D = GramsPerCubicMeter();
                     break;
             }
             return D;

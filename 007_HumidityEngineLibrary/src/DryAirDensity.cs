@@ -34,7 +34,7 @@ namespace HumidityEngineLibrary
 
             // Rearranges rho = Ma*(P - e)/(R*T) to e = P - rho*R*T/Ma, giving the vapour pressure
             // implied by the dry density.
-            Pressure P = new Pressure(Pc.Pa() - DryAir.GramsPerCubicMillimeter() * m_R * Tc.Kelvin() / m_Ma,
+            Pressure P = new Pressure(Pc.Pa() - DryAir.GramsPerCubicMeter() * m_R * Tc.Kelvin() / m_Ma,
                 Pressure.Unit.Pa);
             // If the density exceeds that of pure carrier gas at Pc, e becomes zero or negative
             // and the new Pressure marks itself invalid.

@@ -35,7 +35,7 @@ namespace HumidityEngineLibrary
 
             // Solves the Value formula backwards for vapour pressure: e = (rho*R*T - Ma*P) / (Mv -
             // Ma). Since Mv is lighter than Ma the divisor is negative.
-            Pressure P = new Pressure((MoistAir.GramsPerCubicMillimeter() * m_R * Tc.Kelvin() - m_Ma * Pc.Pa()) / (m_Mv - m_Ma), Pressure.Unit.Pa);
+            Pressure P = new Pressure((MoistAir.GramsPerCubicMeter() * m_R * Tc.Kelvin() - m_Ma * Pc.Pa()) / (m_Mv - m_Ma), Pressure.Unit.Pa);
             // The dew or frost point is rebuilt from the derived vapour pressure and the total
             // pressure, so later results go through the same path as the first constructor.
             m_Tdf = new DewFrostPoint(P, Pc);
