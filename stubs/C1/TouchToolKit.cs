@@ -54,7 +54,7 @@ namespace C1.Win.TouchToolKit
 
 namespace C1.Win.C1TouchToolKit
 {
-    // Only imported by the program (ControLogForm.10.cs); a namespace needs a type to exist.
+    // Only imported by the program (ControLogForm.Connections.cs); a namespace needs a type to exist.
     internal static class NamespaceMarker
     {
     }
