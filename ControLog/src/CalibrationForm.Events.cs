@@ -64,7 +64,7 @@ namespace ControLog {
                     // Both handlers do this because either field may be filled in last.
                     if (sampleSizeNumericEdit.Text != "" && sampleSizeUnitComboBox.Text != "") {
                         Time.Unit selectedUnit = Time.StringToUnit(sampleSizeUnitComboBox.Text);
-                        m_sampleSize.Set((double)(sampleSizeNumericEdit as C1.Win.C1Input.C1TextBox).Value, selectedUnit);
+                        m_sampleSize.Set((double)sampleSizeNumericEdit.Value, selectedUnit);
                     }
                 } catch(Exception insideException) {
                     ControLogForm.StatusLog.ApplicationError(insideException);
@@ -78,7 +78,7 @@ namespace ControLog {
                 try {
                     if (sampleSizeNumericEdit.Text != "" && sampleSizeUnitComboBox.Text != "") {
                         Time.Unit selectedUnit = Time.StringToUnit(sampleSizeUnitComboBox.Text);
-                        m_sampleSize.Set((double)(sampleSizeNumericEdit as C1.Win.C1Input.C1TextBox).Value, selectedUnit);
+                        m_sampleSize.Set((double)sampleSizeNumericEdit.Value, selectedUnit);
                     }
                 } catch(Exception insideException) {
                     ControLogForm.StatusLog.ApplicationError(insideException);
@@ -92,7 +92,7 @@ namespace ControLog {
                 try {
                     // An empty tolerance becomes positive infinity. No error can then exceed it,
                     // so no cell is ever flagged.
-                    m_tolerance = toleranceNumericEdit.ValueIsDbNull ? double.PositiveInfinity : (double)(toleranceNumericEdit as C1.Win.C1Input.C1TextBox).Value;
+                    m_tolerance = toleranceNumericEdit.ValueIsDbNull ? double.PositiveInfinity : (double)toleranceNumericEdit.Value;
 
                     // The tolerance is pushed only to new calibration items of the type now
                     // selected.

@@ -272,10 +272,10 @@ namespace ControLog
                 // Every item in calibrationItems must be a DataItemCalibration or this cast
                 // throws. The twelve extra rows cover the blank lines and the three signature
                 // blocks after the coefficients.
-                gridTable1.Rows.Count += ((DataItemCalibration)calItem).Coefficients.Count+12;
-                for (int i=0; i<((DataItemCalibration)calItem).Coefficients.Count; i++)
+                gridTable1.Rows.Count += calItem.Coefficients.Count+12;
+                for (int i=0; i<calItem.Coefficients.Count; i++)
                 {
-                    double coefficient = ((DataItemCalibration)calItem).Coefficients[i];
+                    double coefficient = calItem.Coefficients[i];
                     gridTable1[row, 1] = "c[" + i + "]";
                     if (double.IsNaN(coefficient))
                     {
@@ -389,10 +389,10 @@ namespace ControLog
                 row++;
 
                 // Coefficient data
-                gridTable1.Rows.Count += ((DataItemCalibration)calItem).Coefficients.Count+12;
-                for (int i=0; i<((DataItemCalibration)calItem).Coefficients.Count; i++)
+                gridTable1.Rows.Count += calItem.Coefficients.Count+12;
+                for (int i=0; i<calItem.Coefficients.Count; i++)
                 {
-                    double coefficient = ((DataItemCalibration)calItem).Coefficients[i];
+                    double coefficient = calItem.Coefficients[i];
                     gridTable1[row, 1] = "c[" + i + "]";
                     if (double.IsNaN(coefficient))
                     {

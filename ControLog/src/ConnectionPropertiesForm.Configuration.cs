@@ -39,7 +39,7 @@ namespace ControLog
                 else if(checkBox488Generator.Checked)
                 {
                     // The board ID passes through byte, so it is limited to 0–255.
-                    m_generatorConfiguration.Board_ID = (int)(byte)boardIDNumericEdit.Value;
+                    m_generatorConfiguration.Board_ID = (byte)boardIDNumericEdit.Value;
                     m_generatorConfiguration.PrimaryAddress = (byte)primaryAddressNumericEdit.Value;
                     byte secondary = 0;
                     // Entry 0 of the secondary address list stands for "none" and is stored as 0.

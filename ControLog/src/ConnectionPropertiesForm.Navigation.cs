@@ -654,7 +654,7 @@ namespace ControLog
 			}
 			else if (m_deviceType == DeviceInterfaceLibrary.DeviceTypes.GPIB)
 			{
-				deviceConfiguration.Board_ID = (int)(byte)boardIDNumericEdit.Value;
+				deviceConfiguration.Board_ID = (byte)boardIDNumericEdit.Value;
 				deviceConfiguration.PrimaryAddress = (byte)primaryAddressNumericEdit.Value;
 
 				// Index 0 of the secondary address combo stands for address 0.

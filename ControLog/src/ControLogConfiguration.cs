@@ -66,7 +66,7 @@ namespace ControLog
         {
             get
             {
-                return new Time((double)m_configFile.DataStorageIntervalDuringPurge_ms, Time.Unit.milliSecond);
+                return new Time(m_configFile.DataStorageIntervalDuringPurge_ms, Time.Unit.milliSecond);
             }
 
             set
@@ -81,7 +81,7 @@ namespace ControLog
         {
             get
             {
-                return new Time((double)m_configFile.DataStorageIntervalDuringGenerate_ms, Time.Unit.milliSecond);
+                return new Time(m_configFile.DataStorageIntervalDuringGenerate_ms, Time.Unit.milliSecond);
             }
 
             set
@@ -132,7 +132,7 @@ namespace ControLog
         {
             get
             {
-                return new Time((double)m_configFile.ProfileInterval_ms, Time.Unit.milliSecond);
+                return new Time(m_configFile.ProfileInterval_ms, Time.Unit.milliSecond);
             }
         }
 
@@ -140,7 +140,7 @@ namespace ControLog
         {
             get
             {
-                return new Time((double)m_configFile.ProfileDelay_ms, Time.Unit.milliSecond);
+                return new Time(m_configFile.ProfileDelay_ms, Time.Unit.milliSecond);
             }
         }
 

@@ -146,10 +146,10 @@ namespace ControLog
                 int numberOfDigitsInValue = 0;
                 int numberOfDigitsRemaining = numberOfDigits;
                 bool endOfNumber = false;
-                double tempValue = (double)((long)absoluteValue);
+                double tempValue = (long)absoluteValue;
                 do
                 {
-                    if (tempValue > 0) { tempValue = (double)((long)(tempValue / 10)); numberOfDigitsInValue++; }
+                    if (tempValue > 0) { tempValue = (long)(tempValue / 10); numberOfDigitsInValue++; }
                     else { endOfNumber = true; }
                 } while (!endOfNumber);
                 for (int i = 0; i < numberOfDigitsInValue - 1; i++)

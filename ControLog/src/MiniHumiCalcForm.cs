@@ -481,7 +481,7 @@ namespace ControLog
 
         private void entry_DoubleClick(object sender, EventArgs e)
         {
-            ((TextBoxBase)(sender as C1TextBox)).SelectAll();
+            (sender as C1TextBox).SelectAll();
         }
     }
 }

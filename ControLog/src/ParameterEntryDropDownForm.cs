@@ -89,7 +89,7 @@ namespace ControLog
             {
                 // When a dictionary is set and the typed phrase has a meaning, that meaning replaces
                 // the text, so that meaning is what gets parsed.
-                double meaning = (double)m_dictionary.HardwarePhraseToMeaning(EntryNumericEdit.Text);
+                double meaning = m_dictionary.HardwarePhraseToMeaning(EntryNumericEdit.Text);
                 if (!Double.IsNaN(meaning))
                 {
                     text = meaning.ToString();
@@ -144,7 +144,7 @@ namespace ControLog
                 e.Value = Double.NaN;
                 if (m_dictionary != null)
                 {
-                    e.Value = (double)m_dictionary.HardwarePhraseToMeaning(valueString);
+                    e.Value = m_dictionary.HardwarePhraseToMeaning(valueString);
                 }
                 // A NaN from the dictionary is treated as no matching state, so the text is parsed
                 // as a plain number. Non-numeric text then throws the FormatException handled

@@ -596,7 +596,7 @@ namespace ControLog
                                         // A tolerance of zero means the condition has no
                                         // tolerance. The unit column is skipped so col2 stays on
                                         // the eight-column stride.
-                                        if (val != (double)0)
+                                        if (val != 0)
                                         {
                                             string unit = (string)m_grid[row.Index, col2++];
                                             type = ControLogForm.SystemUnits.GetDataType(unit);
@@ -619,7 +619,7 @@ namespace ControLog
                                         DataItem stdDev = null;
                                         Time sampleSize = null;
                                         double deviation = (double)m_grid[row.Index, col2++];
-                                        if (deviation != (double)0)
+                                        if (deviation != 0)
                                         {
                                             string deviationUnit = (string)m_grid[row.Index, col2++];
                                             DataItem.Type deviationType = ControLogForm.SystemUnits.GetDataType(deviationUnit);

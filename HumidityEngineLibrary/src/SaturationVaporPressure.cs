@@ -693,11 +693,11 @@ namespace HumidityEngineLibrary
                             switch (m_uType[(int)m_type])
                             {
                                 case UncertaintyToApply.SaturationVaporPressureLow:
-                                    sonntagWaterSPV = sonntagWaterSPV - (Pressure)CalculateSonntagWaterUncertainty(sonntagWaterSPV);
+                                    sonntagWaterSPV = sonntagWaterSPV - CalculateSonntagWaterUncertainty(sonntagWaterSPV);
                                     break;
 
                                 case UncertaintyToApply.SaturationVaporPressureHigh:
-                                    sonntagWaterSPV = sonntagWaterSPV + (Pressure)CalculateSonntagWaterUncertainty(sonntagWaterSPV);
+                                    sonntagWaterSPV = sonntagWaterSPV + CalculateSonntagWaterUncertainty(sonntagWaterSPV);
                                     break;
                             }
                         }
@@ -712,11 +712,11 @@ namespace HumidityEngineLibrary
                             switch (m_uType[(int)m_type])
                             {
                                 case UncertaintyToApply.SaturationVaporPressureLow:
-                                    sonntagIceSPV = sonntagIceSPV - (Pressure)CalculateSonntagIceUncertainty(sonntagIceSPV);
+                                    sonntagIceSPV = sonntagIceSPV - CalculateSonntagIceUncertainty(sonntagIceSPV);
                                     break;
 
                                 case UncertaintyToApply.SaturationVaporPressureHigh:
-                                    sonntagIceSPV = sonntagIceSPV + (Pressure)CalculateSonntagIceUncertainty(sonntagIceSPV);
+                                    sonntagIceSPV = sonntagIceSPV + CalculateSonntagIceUncertainty(sonntagIceSPV);
                                     break;
                             }
                         }
@@ -826,11 +826,11 @@ namespace HumidityEngineLibrary
                             switch (m_uType[(int)m_type])
                             {
                                 case UncertaintyToApply.SaturationVaporPressureLow:
-                                    wexlerGreenspanWaterSPV = wexlerGreenspanWaterSPV - (Pressure)CalculateWexlerGreenspanWaterUncertainty(wexlerGreenspanWaterSPV);
+                                    wexlerGreenspanWaterSPV = wexlerGreenspanWaterSPV - CalculateWexlerGreenspanWaterUncertainty(wexlerGreenspanWaterSPV);
                                     break;
 
                                 case UncertaintyToApply.SaturationVaporPressureHigh:
-                                    wexlerGreenspanWaterSPV = wexlerGreenspanWaterSPV + (Pressure)CalculateWexlerGreenspanWaterUncertainty(wexlerGreenspanWaterSPV);
+                                    wexlerGreenspanWaterSPV = wexlerGreenspanWaterSPV + CalculateWexlerGreenspanWaterUncertainty(wexlerGreenspanWaterSPV);
                                     break;
                             }
                         }
@@ -852,11 +852,11 @@ namespace HumidityEngineLibrary
                             switch (m_uType[(int)m_type])
                             {
                                 case UncertaintyToApply.SaturationVaporPressureLow:
-                                    wexlerGreenspanIceSPV = wexlerGreenspanIceSPV - (Pressure)CalculateWexlerGreenspanIceUncertainty(wexlerGreenspanIceSPV);
+                                    wexlerGreenspanIceSPV = wexlerGreenspanIceSPV - CalculateWexlerGreenspanIceUncertainty(wexlerGreenspanIceSPV);
                                     break;
 
                                 case UncertaintyToApply.SaturationVaporPressureHigh:
-                                    wexlerGreenspanIceSPV = wexlerGreenspanIceSPV + (Pressure)CalculateWexlerGreenspanIceUncertainty(wexlerGreenspanIceSPV);
+                                    wexlerGreenspanIceSPV = wexlerGreenspanIceSPV + CalculateWexlerGreenspanIceUncertainty(wexlerGreenspanIceSPV);
                                     break;
                             }
                         }
