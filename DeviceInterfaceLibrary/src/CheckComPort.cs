@@ -45,14 +45,14 @@ namespace DeviceInterfaceLibrary
                     }
                 }
 
-                bool alive;
+                bool inUse;
 
                 lock (m_lock)
                 {
-                    alive = m_portName != "";
+                    inUse = m_portName != "";
                 }
 
-                return alive;
+                return inUse;
             }
         }
 

@@ -9,7 +9,7 @@ namespace GPIB_DeviceLibrary
     {
         private Device m_device = null;
         private string m_data = "";
-        private int m_timeout = 1500;
+        private int m_accessIntervalMilliSeconds = 1500;
 
 
         public GPIB_Device() : base()
@@ -27,7 +27,7 @@ namespace GPIB_DeviceLibrary
         {
             get
             {
-                lock (m_lock) { return m_timeout; }
+                lock (m_lock) { return m_accessIntervalMilliSeconds; }
             }
         }
 
@@ -36,7 +36,7 @@ namespace GPIB_DeviceLibrary
             lock (m_lock)
             {
                 m_device = config.GPIB;
-                m_timeout = config.AccessIntervalMilliSeconds;
+                m_accessIntervalMilliSeconds = config.AccessIntervalMilliSeconds;
             }
         }
         public override void Open()

@@ -786,10 +786,10 @@ namespace HumidityEngineLibrary
         {
             lock (m_lock)
             {
-                double percentFactor = SonntagUncertainty.GetWaterUncertainty(m_temperature);
+                double ppmFactor = SonntagUncertainty.GetWaterUncertainty(m_temperature);
                 // The table value is in parts per million: 100 applied to 1000 Pa gives a 0.1 Pa
                 // span.
-                PressureSpan PS = new PressureSpan(SVP.Pa() * (percentFactor / 1000000.0), Pressure.Unit.Pa);
+                PressureSpan PS = new PressureSpan(SVP.Pa() * (ppmFactor / 1000000.0), Pressure.Unit.Pa);
                 return PS;
             }
         }
@@ -798,8 +798,8 @@ namespace HumidityEngineLibrary
         {
             lock (m_lock)
             {
-                double percentFactor = SonntagUncertainty.GetIceUncertainty(m_temperature);
-                PressureSpan PS = new PressureSpan(SVP.Pa() * (percentFactor / 1000000.0), Pressure.Unit.Pa);
+                double ppmFactor = SonntagUncertainty.GetIceUncertainty(m_temperature);
+                PressureSpan PS = new PressureSpan(SVP.Pa() * (ppmFactor / 1000000.0), Pressure.Unit.Pa);
                 return PS;
             }
         }
@@ -934,8 +934,8 @@ namespace HumidityEngineLibrary
         {
             lock (m_lock)
             {
-                double percentFactor = WexlerGreenspanUncertainty.GetWaterUncertainty(m_temperature);
-                PressureSpan PS = new PressureSpan(SVP.Pa() * (percentFactor / 1000000.0), Pressure.Unit.Pa);
+                double ppmFactor = WexlerGreenspanUncertainty.GetWaterUncertainty(m_temperature);
+                PressureSpan PS = new PressureSpan(SVP.Pa() * (ppmFactor / 1000000.0), Pressure.Unit.Pa);
                 return PS;
             }
         }
@@ -944,8 +944,8 @@ namespace HumidityEngineLibrary
         {
             lock (m_lock)
             {
-                double percentFactor = WexlerGreenspanUncertainty.GetIceUncertainty(m_temperature);
-                PressureSpan PS = new PressureSpan(SVP.Pa() * (percentFactor / 1000000.0), Pressure.Unit.Pa);
+                double ppmFactor = WexlerGreenspanUncertainty.GetIceUncertainty(m_temperature);
+                PressureSpan PS = new PressureSpan(SVP.Pa() * (ppmFactor / 1000000.0), Pressure.Unit.Pa);
                 return PS;
             }
         }

@@ -1617,8 +1617,8 @@ public void SetUncertainties(string name, System.Collections.Generic.List<Uncert
 		RelativeHumidity r;
 		Temperature ftp;
 		Temperature dp;
-		PartsPerMillionByVolume vp;
-		PartsPerMillionByWeight wp;
+		PartsPerMillionByVolume ppmv;
+		PartsPerMillionByWeight ppmw;
 		GrainsPerPound g;
 		Enthalpy h;
 		SpecificHumidity sh;
@@ -1658,15 +1658,15 @@ public void SetUncertainties(string name, System.Collections.Generic.List<Uncert
 			value = dp.Value(GetTemperatureUnit());
 			break;
 		case "PPMv":
-			vp = engine.GetPPMv();
-			item = vp;
-			value = vp.Value();
+			ppmv = engine.GetPPMv();
+			item = ppmv;
+			value = ppmv.Value();
 			break;							
 		case "PPMw":
-			wp = engine.GetPPMw();
-			item = wp;
+			ppmw = engine.GetPPMw();
+			item = ppmw;
 			
-			value = wp.Value();
+			value = ppmw.Value();
 			break;
 		case "Grains/lb":
 			g = engine.GetGrainsPerPound();

@@ -81,10 +81,10 @@ namespace HumidityEngineLibrary
                 // bisection bracket.
                 Pressure Pws = CalculateDewFrostSVP(Tw, true);
 
-                // Lower bisection bound, despite the name: −251 °C or −151 °C. The upper bound is
-                // minTemperature at 151 °C.
-                Temperature NaN = (Pv < Pws) ? new Temperature(-251.0, Temperature.Unit.C) : new Temperature(-151.0, Temperature.Unit.C);
-                Temperature minTemperature = new Temperature(151.0, Temperature.Unit.C);
+                // Lower bisection bound: −251 °C or −151 °C. The upper bound starts
+                // at 151 °C.
+                Temperature lowerBound = (Pv < Pws) ? new Temperature(-251.0, Temperature.Unit.C) : new Temperature(-151.0, Temperature.Unit.C);
+                Temperature upperBound = new Temperature(151.0, Temperature.Unit.C);
 
                 bool solved = false;
                 Temperature last = lower;
@@ -95,7 +95,7 @@ namespace HumidityEngineLibrary
 
                     // Bisection midpoint. The bound subtraction gives a TemperatureSpan, which is
                     // halved and added back as a Temperature.
-                    Tw = NaN + (minTemperature - NaN) / 2.0;
+                    Tw = lowerBound + (upperBound - lowerBound) / 2.0;
 
                     Pws = CalculateDewFrostSVP(Tw, true);
 
@@ -103,9 +103,9 @@ namespace HumidityEngineLibrary
                     // upper bound down. An exact match moves neither bound, and the next step then
                     // stops on the tolerance.
                     if (Pws > Pv)
-                        minTemperature = new Temperature(Tw);
+                        upperBound = new Temperature(Tw);
                     else if (Pws < Pv)
-                        NaN = new Temperature(Tw);
+                        lowerBound = new Temperature(Tw);
 
                     // Converged once successive midpoints differ by less than the tolerance in
                     // kelvin.
