@@ -571,8 +571,8 @@ namespace ControLog
                                                     // Standard deviation over the last m_sampleSize of
                                                     // logged data for the standard item. The item
                                                     // readings use the same window.
-                                                    DataItem statdard = dataTab.Statistics(AggregateEnum.Std, m_standardsItemName, dataTab.GetColumnIndex(m_standardsItemName), m_sampleSize.Value(), false);
-                                                    stdDev = ControLogForm.SystemUnits.GetValue(statdard);
+                                                    DataItem standardStdDev = dataTab.Statistics(AggregateEnum.Std, m_standardsItemName, dataTab.GetColumnIndex(m_standardsItemName), m_sampleSize.Value(), false);
+                                                    stdDev = ControLogForm.SystemUnits.GetValue(standardStdDev);
                                                 }
                                             }
                                             else
@@ -582,8 +582,8 @@ namespace ControLog
                                                 // are converted to system units.
                                                 DataItem ditem = ControLogForm.Generator.GetActualValue(itemName);
                                                 value = ControLogForm.SystemUnits.GetValue(ditem);
-                                                DataItem dirtem = ControLogForm.Generator.GetRawValue(itemName);
-                                                rawValue = ControLogForm.SystemUnits.GetValue(dirtem);
+                                                DataItem rawItem = ControLogForm.Generator.GetRawValue(itemName);
+                                                rawValue = ControLogForm.SystemUnits.GetValue(rawItem);
                                                 DataItem stat = generatorTab.Statistics(AggregateEnum.Std, itemName, generatorTab.GetColumnIndex(itemName), m_sampleSize.Value(), false);
                                                 stdDev = ControLogForm.SystemUnits.GetValue(stat);
                                             }

@@ -390,11 +390,11 @@ namespace ControLog
 
                         // Point time comes from the profile when one is loaded, otherwise from the
                         // generator.
-                        statusBarPointTime.Text = "Point Time: " + m_profile.PointElaspedTime;
+                        statusBarPointTime.Text = "Point Time: " + m_profile.PointElapsedTime;
                     }
                     else
                     {
-                        statusBarPointTime.Text = "Point Time: " + DisplayFormat.FormatElaspedTime(m_generator.ElapsedPointTime);
+                        statusBarPointTime.Text = "Point Time: " + DisplayFormat.FormatElapsedTime(m_generator.ElapsedPointTime);
                     }
 
                     if (m_calibrationDialog.IsOpen)

@@ -97,7 +97,7 @@ namespace ControLog
         /// </summary>
         /// <param name="time">time a measurement takes</param>
         /// <returns>formatted string</returns>
-        public static string FormatElaspedTime(TimeSpan time)
+        public static string FormatElapsedTime(TimeSpan time)
         {
             string text = "--:--:--:--";
             if (time != TimeSpan.MaxValue)

@@ -265,7 +265,7 @@ namespace ControLog
 		#endregion
 
 		#region Status
-		public string TotalElaspedTime
+		public string TotalElapsedTime
 		{
 			get
 			{
@@ -282,7 +282,7 @@ namespace ControLog
 						time = m_generator.ElapsedRunTime;
 					}
 
-					return DisplayFormat.FormatElaspedTime(time);
+					return DisplayFormat.FormatElapsedTime(time);
 				}
 			}
 		}
@@ -293,11 +293,11 @@ namespace ControLog
 			{
 				lock (m_lock)
 				{
-					return DisplayFormat.FormatElaspedTime(Remaining);
+					return DisplayFormat.FormatElapsedTime(Remaining);
 				}
 			}
 		}
-		public string PointElaspedTime
+		public string PointElapsedTime
 		{
 			get
 			{
@@ -316,7 +316,7 @@ namespace ControLog
 						time = m_generator.ElapsedPointTime;
 					}
 
-					return DisplayFormat.FormatElaspedTime(time);
+					return DisplayFormat.FormatElapsedTime(time);
 				}
 			}
 		}
@@ -329,12 +329,12 @@ namespace ControLog
 				{
 					TimeSpan time = m_currentPhase != null ? CurrentPoint.Remaining : TimeSpan.MaxValue;
 
-					return DisplayFormat.FormatElaspedTime(time);
+					return DisplayFormat.FormatElapsedTime(time);
 				}
 			}
 		}
 
-		public string PhaseElaspedTime
+		public string PhaseElapsedTime
 		{
 			get
 			{
@@ -342,7 +342,7 @@ namespace ControLog
 				{
 					TimeSpan time = m_currentPhase != null ? m_currentPhase.Elapsed : TimeSpan.MaxValue;
 
-					return DisplayFormat.FormatElaspedTime(time);
+					return DisplayFormat.FormatElapsedTime(time);
 				}
 			}
 		}
@@ -355,7 +355,7 @@ namespace ControLog
 				{
 					TimeSpan time = m_currentPhase != null ? m_currentPhase.Remaining : TimeSpan.MaxValue;
 
-					return DisplayFormat.FormatElaspedTime(time);
+					return DisplayFormat.FormatElapsedTime(time);
 				}
 			}
 		}

@@ -203,7 +203,7 @@ namespace ControLog
                 log += ("  <tr>");
                 log += ("    <td align=\"right\"><span style='color:DarkSlateGray'>Phase Time:</span></td>");
                 log += ("    <td>&nbsp;</td>");
-                log += ("    <td align=\"center\">" + profile.PhaseElaspedTime + "</td>");
+                log += ("    <td align=\"center\">" + profile.PhaseElapsedTime + "</td>");
                 log += ("    <td>&nbsp;</td>");
                 log += ("    <td align=\"center\">" + profile.PhaseRemainingTime + "</td>");
                 // Each time row takes a condition only if one exists at that index, so fewer than
@@ -217,7 +217,7 @@ namespace ControLog
                 log += ("  <tr>");
                 log += ("    <td align=\"right\"><span style='color:DarkSlateGray'>Point Time:</span></td>");
                 log += ("    <td>&nbsp;</td>");
-                log += ("    <td align=\"center\">" + profile.PointElaspedTime + "</td>");
+                log += ("    <td align=\"center\">" + profile.PointElapsedTime + "</td>");
                 log += ("    <td>&nbsp;</td>");
                 log += ("    <td align=\"center\">" + profile.PointRemainingTime + "</td>");
                 if (ACInfo.Count > 1)
@@ -229,7 +229,7 @@ namespace ControLog
                 log += ("  <tr>");
                 log += ("    <td align=\"right\"><span style='color:DarkSlateGray'>Total Time:</span></td>");
                 log += ("    <td>&nbsp;</td>");
-                log += ("    <td align=\"center\">" + profile.TotalElaspedTime + "</td>");
+                log += ("    <td align=\"center\">" + profile.TotalElapsedTime + "</td>");
                 log += ("    <td>&nbsp;</td>");
                 log += ("    <td align=\"center\">" + profile.TotalRemainingTime + "</td>");
                 if (ACInfo.Count > 2)
