@@ -2021,12 +2021,8 @@ namespace ControLog
                 if (val != (double)m_testPressureEdit.Value)
                 {
                     m_testPressureEdit.Value = val;
-                    m_grid.Cols["Test Pressure"][1] = val;
                 }
-                else
-                {
-                    m_grid.Cols["Test Pressure"][1] = m_testPressureEdit.Value;
-                }
+                m_grid.Cols["Test Pressure"][1] = val;
             }
 		}
 
@@ -2041,12 +2037,8 @@ namespace ControLog
                 if (val != (double)m_testTemperatureEdit.Value)
                 {
                     m_testTemperatureEdit.Value = val;
-                    m_grid.Cols["Test Temperature"][1] = val;
                 }
-                else
-                {
-                    m_grid.Cols["Test Temperature"][1] = m_testTemperatureEdit.Value;
-                }
+                m_grid.Cols["Test Temperature"][1] = val;
             }
 		}
 
