@@ -166,14 +166,10 @@ namespace ControLog
                 {
                     if (this.IsReadyToTakePoint)
                     {
-                        if (m_grid.Cols.Count - 1 > m_dataPointSettings.DataPoints.Count)
-                        {
-                            // Both branches leave at least DataPoints.Count + 2 columns: the time column,
-                            // one column per data point and one spare. For example, 3 points give
-                            // 5 columns.
-                            m_grid.Cols.Count = Math.Max(m_grid.Cols.Count, m_dataPointSettings.DataPoints.Count + 2); 
-                        }
-                        else
+                        // At least DataPoints.Count + 2 columns are kept: the time column, one
+                        // column per data point and one spare. For example, 3 points need 5
+                        // columns. A wider earlier block keeps its columns.
+                        if (m_grid.Cols.Count - 1 <= m_dataPointSettings.DataPoints.Count)
                         {
                             m_grid.Cols.Add(m_dataPointSettings.DataPoints.Count - (m_grid.Cols.Count - 1) + 1);
                         }
