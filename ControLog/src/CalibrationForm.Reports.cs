@@ -269,9 +269,8 @@ namespace ControLog
                 }
                 gridTable1[row++, 0] = title;
                 row++;
-                // Every item in calibrationItems must be a DataItemCalibration or this cast
-                // throws. The twelve extra rows cover the blank lines and the three signature
-                // blocks after the coefficients.
+                // The twelve extra rows cover the blank lines and the three signature blocks after
+                // the coefficients.
                 gridTable1.Rows.Count += calItem.Coefficients.Count+12;
                 for (int i=0; i<calItem.Coefficients.Count; i++)
                 {
