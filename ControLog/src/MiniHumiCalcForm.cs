@@ -340,14 +340,14 @@ namespace ControLog
 
                 string known = label1.Text;
 
-                // An empty field holds DBNull, and this unboxing then throws before any engine
-                // exists, so only the question mark shows. A NaN known value ends here too, since
-                // the selection handler empties that field.
-                double knownValue = (double)knownNumericEdit1.Value;
                 // The table is replaced before calculating. After a failure it holds only what was
                 // computed so far, and the Calculate button writes nothing back unless the target
                 // got in.
                 m_calculatedValues = new Hashtable();
+                // An empty field holds DBNull, and this unboxing then throws before any engine
+                // exists, so only the question mark shows. A NaN known value ends here too, since
+                // the selection handler empties that field.
+                double knownValue = (double)knownNumericEdit1.Value;
                 switch (m_mode)
                 {
                     case TWO_TEMPERATURE:

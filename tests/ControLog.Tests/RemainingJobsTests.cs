@@ -50,6 +50,11 @@ namespace ControLog.Tests
                         Assert.True(m_main.OnScreen(calculator), "the calculator opens");
                         saturationPressure = m_main.Run(() =>
                         {
+                            // After the opening calculation, an emptied known field computes
+                            // nothing, so nothing is written back and the calculator stays open.
+                            Get<C1NumericEdit>(calculator, "knownNumericEdit1").ValueIsDbNull = true;
+                            Get<Button>(calculator, "calculateButton").PerformClick();
+                            Assert.True(calculator.Visible);
                             // 50 %RH at equal temperatures takes about twice the test pressure.
                             ComboBox known = Get<ComboBox>(calculator, "knownComboBox");
                             known.SelectedIndex = known.FindStringExact("%RH");
