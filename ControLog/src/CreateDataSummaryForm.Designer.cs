@@ -415,6 +415,10 @@ namespace ControLog
 				{
 					DisablePage(tabPageDataPairing);
 				}
+				else
+				{
+					EnablePage(tabPageDataPairing);
+				}
 			}
 			else if (SelectedTab == tabPageDataSelection)
 			{

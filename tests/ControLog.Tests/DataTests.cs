@@ -358,6 +358,9 @@ namespace ControLog.Tests
                 Get<ListBox>(dialog, "listBoxAvailableStandards").SelectedItem = "standard.csv";
                 Get<Button>(dialog, "buttonAddStandard").PerformClick();
                 next.PerformClick();
+                // Moving on with no devices, then back to add one, still leads to the pairing page.
+                next.PerformClick();
+                Get<Button>(dialog, "m_backButton").PerformClick();
                 Get<ListBox>(dialog, "listBoxAvailableDevices").SelectedItem = "device.csv";
                 Get<Button>(dialog, "buttonAddDevice").PerformClick();
                 next.PerformClick();
